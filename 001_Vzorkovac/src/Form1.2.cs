@@ -311,6 +311,13 @@ public partial class Form1 : Form {
         }
     }//comboBox4_SelectedIndexChanged
 
+    private void checkBox24_CheckedChanged(object sender, EventArgs e) {
+        // The tick belongs to the actor selected in listBox17; button36, button98 and button112
+        // act only on actors whose anim_active is set.
+        if (listBox17.SelectedIndex != -1 && listBox17.SelectedIndex < spot2.actor.Count)
+            spot2.actor[listBox17.SelectedIndex].anim_active = checkBox24.Checked;
+    }//checkBox24_CheckedChanged
+
     private void numericUpDown10_ValueChanged(object sender, EventArgs e) {
         Act_Anim.off_pos.X = (float)numericUpDown10.Value;
         dirXPanel1.Render();

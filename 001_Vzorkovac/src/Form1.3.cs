@@ -269,6 +269,7 @@ namespace Vzorkovac
         {
             int val;
             int x;
+            int ms;
             string line;
             StreamReader sr = new StreamReader(curr_dir + "\\scenes\\" + fname + ".txt");
             // The ReadLine after the number moves the reader past the rest of that line, so the
@@ -293,9 +294,9 @@ namespace Vzorkovac
                     line = sr.ReadLine();
                     // A mesh set line that does not parse leaves the model on its default mesh
                     // set.
-                    if (int.TryParse(line, System.Globalization.NumberStyles.Any, culture, out x))
+                    if (int.TryParse(line, System.Globalization.NumberStyles.Any, culture, out ms))
                     {
-                        Act_Mod.InitMeshSet(x);
+                        Act_Mod.InitMeshSet(ms);
                     }
                 }
             }
@@ -723,6 +724,7 @@ namespace Vzorkovac
                 // example, value 45 with Maximum 100 gives (50/100)*1000 = 500.
                 ga.frame = (int)(((double)(hScrollBar10.Value + 5) / (double)(hScrollBar10.Maximum) * 1000));
                 ga.distribution = comboBox15.SelectedIndex;
+                ga.diameter = (float)numericUpDown57.Value;
                 ga.stick_type = comboBox14.SelectedIndex;
                 ga.mat1 = pmat1;
                 ga.mat2 = pmat2;
@@ -785,7 +787,6 @@ namespace Vzorkovac
                 ga.stick_type = comboBox14.SelectedIndex;
                 ga.mat1 = pmat1;
                 ga.mat2 = pmat2;
-                eselected = Act_Anim.Act_Aset.event_pg.Count - 1;
             }
         }
 
@@ -846,7 +847,7 @@ namespace Vzorkovac
         {// MESHSET CHANGE
             // A new mesh set change is added only when none is selected; its frame uses the same
             // 0..1000 mapping as the generator.
-            if (comboBox3.SelectedIndex != -1 && msselected == -1)
+            if (comboBox10.SelectedIndex != -1 && msselected == -1)
             {
                 Act_Anim.Act_Aset.change_ms.Add(new EventChangeMS((int)(((double)(hScrollBar10.Value + 5) / (double)(hScrollBar10.Maximum) * 1000)), comboBox10.SelectedIndex));
                 msselected = Act_Anim.Act_Aset.change_ms.Count - 1;

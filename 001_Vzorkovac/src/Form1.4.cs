@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -532,7 +533,66 @@ namespace Vzorkovac
             dirXPanel1.disable_camera = false; 
             dirXPanel1.Render();
         }
-        
+
+        //-------------------------------------------------------
+
+        private void ReleaseMods()
+        {
+            // As in button87_Click: the first model is removed until the list is empty.
+            while (dirXPanel1.dxmod.Count > 0) { dirXPanel1.am = 0; button27_Click(null, null); }
+            old_set = -1;
+        }
+
+        //-------------------------------------------------------
+
+        private void LoadSpot(string file)
+        {
+            // LOAD .spt
+            dirXPanel1.disable_camera = true;
+            if (timer1.Enabled) button29_Click(null, null);
+            ReleaseMods();
+            listBox17.Items.Clear();
+            adir.Clear();
+
+            spot2.Load(file);
+
+            // OpenModel reuses the actor at the model's index and gives it the new model's
+            // animation, so the loaded animation, joints and flag are kept aside and handed back.
+            for (int i = 0; i < spot2.actor.Count; i++)
+            {
+                Animation an = spot2.actor[i].anim;
+                List<Vector3> jt = new List<Vector3>(spot2.actor[i].jot);
+                bool active = spot2.actor[i].anim_active;
+
+                OpenModel(Resp_dir + spot2.actor[i].file);
+
+                Act_Anim = an;
+                spot2.actor[i].anim = an;
+                spot2.actor[i].jot = jt;
+                for (int j = 0; j < jt.Count && j < Act_Mod.jo.Count; j++) Act_Mod.jo[j].trans = jt[j];
+                spot2.actor[i].anim_active = active;
+                checkBox24.Checked = active;
+                InitModel();
+            }
+
+            listBox22.Items.Clear();
+            for (int i = 0; i < spot2.sd.Count; i++)
+                listBox22.Items.Add(GetSpot2SDString(i));
+            if (listBox17.Items.Count > 0) listBox17.SelectedIndex = 0;
+
+            textBox14.Text = file.Replace(Resp_dir + "anims\\", "").Replace(".spt", "");
+            tbox_edited = false;
+            loaded_spot = file;
+
+            dirXPanel1.disable_camera = false;
+            dirXPanel1.Render();
+        }
+
+        private void textBox14_TextChanged(object sender, EventArgs e)
+        {
+            tbox_edited = true;
+        }
+
         //-------------------------------------------------------  
 
         private void numericUpDown63_ValueChanged(object sender, EventArgs e)

@@ -20,14 +20,14 @@ namespace Vzorkovac
 
                 //kontrola: neexistuje index nad velikost pole dm
                 RalnoTia.EventChangeMS chms = Act_Anim.Act_Aset.change_ms[msselected];
-                // Drops any stored mesh index that no longer exists in Act_Mod.dm. dm_stat is not
-                // shortened alongside dm_ind, so after a removal the two lists can stop lining up
-                // entry for entry.
+                // Drops any stored mesh index that no longer exists in Act_Mod.dm, with its
+                // entry in dm_stat, so the two lists keep lining up entry for entry.
                 for (int i = 0; i < chms.dm_ind.Count; i++)
                 {
                     if (chms.dm_ind[i] >= Act_Mod.dm.Count)
                     {
                         chms.dm_ind.RemoveAt(i);
+                        chms.dm_stat.RemoveAt(i);
                         // Steps back after RemoveAt so the element that moved into slot i is
                         // checked too.
                         i--;
@@ -695,8 +695,11 @@ namespace Vzorkovac
                             Act_Anim.Act_Aset.apoint[selected].offs[nk] = off;
                         }
                     }
-                    // This runs for every joint, paired or not. Joints in a pair are each negated
-                    // once, when the loop reaches them.
+                }
+                // This runs for every joint, paired or not, after all pairs are swapped, so each
+                // joint is negated once whatever the order of its pair.
+                for (int i = 0; i < Act_Mod.jo.Count; i++)
+                {
                     Act_Anim.Act_Aset.apoint[selected].rot[i] = new Microsoft.DirectX.Vector3(
                         -Act_Anim.Act_Aset.apoint[selected].rot[i].X,
                         Act_Anim.Act_Aset.apoint[selected].rot[i].Y,

@@ -440,10 +440,8 @@ namespace Vzorkovac
         {
             for (int i = 0; i < cnudge.Count; i++)
             {
-                // Pasting adds the stored objects themselves. Pasting twice puts the same objects
-                // into the list again, and an edit to one of them shows in every place it was
-                // pasted.
-                Act_Anim.Act_Aset.nudge.Add(cnudge[i]);
+                // Pasting adds copies, so an edit to a pasted nudge shows only where it is.
+                Act_Anim.Act_Aset.nudge.Add(new RalnoTia.NudgeInfo(cnudge[i]));
                 listBox16.Items.Add(cnudge[i].type + ": " + Act_Mod.jo[cnudge[i].joint].name);
             }
         }
@@ -456,6 +454,28 @@ namespace Vzorkovac
                 // then refreshes the controls from anudge.
                 anudge.force_org *= -1;
                 listBox16_SelectedIndexChanged(null, null);
+            }
+        }
+
+        private void listBox16_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The selected nudge becomes anudge, and its values are shown in the controls that
+            // edit it, so those controls change this nudge.
+            if (listBox16.SelectedIndex != -1 && listBox16.SelectedIndex < Act_Anim.Act_Aset.nudge.Count)
+            {
+                // Each control's handler writes back only its own field, so the order is free.
+                anudge = Act_Anim.Act_Aset.nudge[listBox16.SelectedIndex];
+                comboBox30.SelectedIndex = anudge.type;
+                if (anudge.joint < comboBox27.Items.Count) comboBox27.SelectedIndex = anudge.joint;
+                numericUpDown59.Value = anudge.sframe;
+                numericUpDown60.Value = anudge.eframe;
+                numericUpDown77.Value = anudge.peak_frame;
+                numericUpDown78.Value = anudge.bounces;
+                numericUpDown75.Value = anudge.rand_mod;
+                numericUpDown76.Value = anudge.prob;
+                numericUpDown72.Value = (decimal)anudge.force_org.X;
+                numericUpDown73.Value = (decimal)anudge.force_org.Y;
+                numericUpDown74.Value = (decimal)anudge.force_org.Z;
             }
         }
 
@@ -538,6 +558,27 @@ namespace Vzorkovac
                 if (comboBox5.Items.Count > 0) comboBox5.SelectedIndex = 0;
                
             }
+        }
+
+        private void button186_Click(object sender, EventArgs e)
+        {
+            // The spot to import animation sets from; its actors are listed in comboBox4.
+            using (OpenFileDialog d = new OpenFileDialog())
+            {
+                d.Filter = "Spot files (*.spt)|*.spt";
+                d.InitialDirectory = Path.GetFullPath(Resp_dir + "anims");
+                if (d.ShowDialog() != DialogResult.Cancel) LoadImportSpot(d.FileName);
+            }
+        }
+
+        private void LoadImportSpot(string file)
+        {
+            ispot.Load(file);
+            ispot_present = true;
+            comboBox4.Items.Clear();
+            comboBox5.Items.Clear();
+            for (int i = 0; i < ispot.actor.Count; i++) comboBox4.Items.Add(Path.GetFileNameWithoutExtension(ispot.actor[i].file));
+            if (comboBox4.Items.Count > 0) comboBox4.SelectedIndex = 0;
         }
 
         private void button179_Click(object sender, EventArgs e)

@@ -80,6 +80,29 @@ namespace Vzorkovac {
         List<string> libres = new List<string>();
         List<NudgeInfo> cnudge = new List<NudgeInfo>();
 
+        int selected = -1;
+        int eselected = -1;
+        int msselected = -1;
+        bool cflag1;
+        Bitmap bmp;
+        Graphics g;
+        List<string> adir;
+        List<string> list_mod;
+        List<string> list_dir;
+        string act_dir = "";
+        string curr_dir = "";
+        string fname = "";
+        string m_name = "";
+        Vector3 jtr_store;
+        Vector3 num_lastval;
+        Vector3 o_pos;
+        int last_pos;
+        int old_set = -1;
+        Material pmat1 = new Material();
+        Material pmat2 = new Material();
+        JointStatus st = new JointStatus(0, 0);
+        int xray_cyc;
+
         private System.ComponentModel.IContainer components = null;
         // *************************** Startup procedures *************************
 

@@ -1,5 +1,4 @@
 using RalnoTia;
-using RalnoTia.graphics;
 
 namespace Vzorkovac
 {

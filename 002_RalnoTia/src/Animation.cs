@@ -1171,19 +1171,20 @@ namespace RalnoTia
             }
         }
         /// <summary>
-        /// Swaps the current set's contents with its neighbour in direction dir (-1 or 1) and swaps
+        /// Swaps the current set with its neighbour in direction dir (-1 or 1) and swaps
         /// the matching phase entries, then follows the moved set. Requests past either end do
         /// nothing.
         /// </summary>
         public void MoveSet(int dir)
         {
             List<JointStatus> swap = new List<JointStatus>();
-            AnimSet swap2 = new AnimSet(joint_nmr,-1);
+            AnimSet swap2;
             if ((dir == -1 && this.act_set > 0) || (dir == 1 && this.act_set < this.aset.Count - 1))
             {
-                swap2.Copy(Act_Aset);
-                Act_Aset.Copy(aset[act_set + dir]);
-                aset[act_set + dir].Copy(swap2);
+                // The two sets change places whole, with their sounds, nudges and view type.
+                swap2 = aset[act_set + dir];
+                aset[act_set + dir] = aset[act_set];
+                aset[act_set] = swap2;
                 int swap1;
                 for( int a=0;a<this.phase.Count;a++ )
                 {

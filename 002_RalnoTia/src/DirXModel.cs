@@ -615,7 +615,7 @@ namespace RalnoTia
                             if (dm[j].pom != -1)
                             {
                                 stream.Write(td_rep[j]);
-                                if (ms[i].tex_ind[j] != -1)
+                                if (ms[i].tex_ind[j] >= 0)
                                 {
                                     // A texture that has been substituted is written as the chosen
                                     // member of its group, using its exported index.
@@ -624,8 +624,9 @@ namespace RalnoTia
                                     else
                                         stream.Write(td_map[ms[i].tex_ind[j]]);
                                 }
-                                if (ms[i].tex_ind[j] == -1)
-                                    stream.Write(-1);
+                                // -1 (none) and -2 (keep) are written as they are.
+                                if (ms[i].tex_ind[j] < 0)
+                                    stream.Write(ms[i].tex_ind[j]);
                             }
                     }
 
@@ -658,9 +659,10 @@ namespace RalnoTia
                     {
                         j = km[i];
                         stream.Write(dm[j].mesh_file);
-                        // Expands the mesh to full vertex data before writing, so blended or
-                        // mirrored geometry is saved as it currently is.
-                        dm[j].om.GetFullVertices(true);
+                        // Expands a mesh read from an OBJ file to full vertex data before
+                        // writing. A mesh read from a model file has no OBJ indices and already
+                        // holds its full vertices and faces.
+                        if (dm[j].om.v.Count > 0) dm[j].om.GetFullVertices(true);
                         dm[j].om.toDataFile(stream, dm[j].mesh_size);
                     }
                 }
@@ -1277,7 +1279,7 @@ namespace RalnoTia
 		}
 
 		/// <summary>
-		/// resize accumulates over calls, and each call scales positions by the accumulated value.
+		/// resize accumulates the total scale over calls, and each call scales positions by mod.
 		/// </summary>
 		public void Resize(Device device, float mod)
 		{
@@ -1285,12 +1287,12 @@ namespace RalnoTia
 			resize *= mod;
             for (i = 0; i < dm.Count; i++)
             {
-                dm[i].Resize(device, resize);
-                dm[i].trans *= resize;
+                dm[i].Resize(device, mod);
+                dm[i].trans *= mod;
             }
             for (i = 0; i < jo.Count; i++)
             {
-                jo[i].trans *= resize;
+                jo[i].trans *= mod;
             }
         }
 

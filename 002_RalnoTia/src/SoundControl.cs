@@ -158,10 +158,6 @@ namespace RalnoTia
         public void StopRndSound()
         {
             rnd_on = false;
-            // This also turns off background looping, while the background track itself keeps
-            // playing.
-            bck_on = false;
-
 
             for (int i = 0; i < rnd_sound.Count; i++)
                 if (rnd_sound[i] != null && !rnd_sound[i].Disposed)

@@ -211,12 +211,11 @@ namespace ObjFile
                         r = ReadINumber(s);
                         g = ReadINumber(s);
                         b = ReadINumber(s);
-                        // With three values and no fourth, or with a fourth value of 0, the values
-                        // shift down one channel and alpha becomes 255. For example "md 10 20 30"
-                        // gives A=255, R=10, G=20, B=30, while "md 255 10 20 30" is read as A, R,
-                        // G, B.
-                        if (s_ind < s.Length) a = ReadINumber(s); else a = 0;
-                        if (a == 0)
+                        // With three values and no fourth, the values shift down one channel
+                        // and alpha becomes 255. For example "md 10 20 30" gives A=255, R=10,
+                        // G=20, B=30, while "md 255 10 20 30" is read as A, R, G, B.
+                        if (s_ind < s.Length) a = ReadINumber(s);
+                        else
                         {
                             a = b;
                             b = g;
@@ -318,8 +317,8 @@ namespace ObjFile
                 wfile.WriteLine();
             }
             wfile.WriteLine(string.Format("# {0}", f.Count));
-            // md is written with A first, which fromFile reads as A, R, G, B because the fourth
-            // value is nonzero unless blue is 0.
+            // md is written with A first, which fromFile reads as A, R, G, B because a fourth
+            // value is there.
             wfile.WriteLine(string.Format("md {0} {1} {2} {3}", mat.Diffuse.A, mat.Diffuse.R, mat.Diffuse.G, mat.Diffuse.B));
             wfile.WriteLine(string.Format("ms {0} {1} {2} {3}", mat.Specular.R, mat.Specular.G, mat.Specular.B, mat.SpecularSharpness));
             wfile.WriteLine(string.Format("ma {0} {1} {2}", mat.Ambient.R, mat.Ambient.G, mat.Ambient.B));

@@ -301,6 +301,7 @@ namespace ObjFile
             for (int k = 0; k < we.face.Count; k++)
             {
                 for (int k1 = 0; k1 < we.face.Count; k1++) // cez vsetky dvojice ploch
+                    if (k1 != k)
                     {
                         for (int k2 = 0; k2 < we.face[k].ve.Length; k2++)
                         {
@@ -331,10 +332,9 @@ namespace ObjFile
                                     if ((we.face[k].ve[i2] == we.face[k1].ve[in_]) || (we.face[k].ve[i2] == we.face[k1].ve[n]))
                                         we.edge[we.edge.Count - 1].v2 = we.face[k].ve[i2]; 
                                     kk = 0;
-                                    // The new edge is found here too, since it is already in the
-                                    // list, so kk is always set and every added edge is removed
-                                    // again.
-                                    for (int k4 = 0; k4 < we.edge.Count; k4++)
+                                    // The new edge is the last in the list, so only the edges
+                                    // before it are searched for a duplicate.
+                                    for (int k4 = 0; k4 < we.edge.Count - 1; k4++)
                                         if ((we.edge[k4].v1 == we.edge[we.edge.Count - 1].v1 && we.edge[k4].v2 == we.edge[we.edge.Count - 1].v2)
                                             || (we.edge[k4].v1 == we.edge[we.edge.Count - 1].v2 && we.edge[k4].v2 == we.edge[we.edge.Count - 1].v1))
                                             kk = 1;

@@ -8,7 +8,7 @@ namespace RalnoTia
     /// Reads whitespace- or semicolon-delimited tokens one character at a time from a StreamReader
     /// and parses numbers with a comma decimal separator.
     /// </summary>
-    public class ServiceCollection
+    internal class ServiceCollection
     {
         public char int_separator = ' ';
         public char float_separator = ' ';
