@@ -1,0 +1,155 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Microsoft.DirectX;
+using Microsoft.DirectX.AudioVideoPlayback;
+using ObjFile;
+using RalnoTia;
+using Xunit;
+using static Vzorkovac.Tests.EngineData;
+
+namespace Vzorkovac.Tests
+{
+    /// <summary>The slips mended in the engine and the mesh library (issue 6), one rule each, by file.</summary>
+    public class EngineSlipTests
+    {
+        // ---- SoundControl.cs ----
+
+        [Fact]
+        public void Sound_BackgroundOfSetWithoutRandomSounds_StartsOnceOverTicks()
+        {
+            using (var d = new EngineData())
+            {
+                d.WriteWav("sound\\bg.wav");
+                DirXModel m = d.OpenModel();
+                m.anim.Act_Aset.snd.bcg_sound_file = "\\bg.wav";
+                d.Panel.snd.resp_dir = d.Resp;
+                d.Panel.sound_on = true;
+
+                d.Panel.Tick(60);
+                Audio first = d.Panel.snd.bck_sound;
+                Assert.NotNull(first);
+                d.Panel.Tick(60);
+
+                Assert.Same(first, d.Panel.snd.bck_sound);
+                Assert.False(first.Disposed);
+                Assert.True(d.Panel.snd.bck_on);
+            }
+        }
+
+        // ---- DirXModel.cs ----
+
+        [Fact]
+        public void ModdedExport_OfModelFromVel_KeepsFaces()
+        {
+            using (var d = new EngineData())
+            {
+                DirXModel m = d.OpenModel();
+                string f = m.fname.Replace(".vel", "_01.vel");
+                m.ModdedtoFile(f);
+                FacesValid(m.dm[0].om);
+
+                d.Panel.AddMod(d.Resp, f, 1);
+                ObjModel back = d.Panel.dxmod[d.Panel.am].dm[0].om;
+                Assert.Equal(2, back.f.Count);
+                FacesValid(back);
+            }
+        }
+
+        [Fact]
+        public void ModdedExport_MeshSetKeepingTexture_WritesMinusTwo()
+        {
+            using (var d = new EngineData())
+            {
+                DirXModel m = d.OpenModel();
+                m.ms.Add(new MeshSet(m.dm.Count, "keep")); // a new set, as the mesh-set dialog adds it
+                string f = m.fname.Replace(".vel", "_01.vel");
+                m.ModdedtoFile(f);
+
+                d.Panel.AddMod(d.Resp, f, 1);
+                Assert.Equal(new[] { -2 }, d.Panel.dxmod[d.Panel.am].ms[1].tex_ind);
+            }
+        }
+
+        [Fact]
+        public void Resize_TwiceByTwo_ScalesFourTimes()
+        {
+            using (var d = new EngineData())
+            {
+                DirXModel m = d.OpenModel();
+                Vector3 vertex = m.dm[0].om.ffv[3].v;
+                m.Resize(d.Panel.device, 2);
+                m.Resize(d.Panel.device, 2);
+
+                Assert.Equal(4f, m.resize);
+                Near(new Vector3(4, 0, 0), m.jo[1].trans);
+                Near(new Vector3(0, 0, 2), m.jo[0].trans);
+                Near(vertex * 4, m.dm[0].om.ffv[3].v);
+            }
+        }
+
+        // ---- Animation.cs ----
+
+        [Fact]
+        public void MoveSet_SwapsSetsWithTheirSoundNudgesAndViewType()
+        {
+            using (var d = new EngineData())
+            {
+                Animation a = d.OpenModel().anim;
+                a.Act_Aset.name = "idle";
+                a.AddSet("walk", -1);
+                a.Act_Aset.view_type = 1;
+                a.Act_Aset.snd.bcg_sound_file = "\\walk.wav";
+                a.Act_Aset.nudge.Add(new NudgeInfo(1, 0, 400, new Vector3(0, 5, 0), 1));
+                a.MoveSet(-1);
+
+                Assert.Equal(0, a.act_set);
+                Assert.Equal(new[] { "walk", "idle" }, a.aset.Select(s => s.name));
+                Assert.Equal(new[] { 1, 0 }, a.aset.Select(s => s.view_type));
+                Assert.Equal(new[] { "\\walk.wav", "" }, a.aset.Select(s => s.snd.bcg_sound_file));
+                Assert.Equal(new[] { 1, 0 }, a.aset.Select(s => s.nudge.Count));
+            }
+        }
+
+        // ---- ObjModel.cs ----
+
+        [Fact]
+        public void Obj_DiffuseWithBlueZero_WrittenAndReadBack()
+        {
+            using (var d = new EngineData())
+            {
+                ObjModel om = ReadObj(d.Write("meshes\\arm.obj", ArmObj));
+                om.mat.Diffuse = Color.FromArgb(255, 10, 20, 0);
+                om.CreateMesh(d.Panel.device, true);
+                om.toFile(d.Resp + "meshes\\arm2.obj");
+
+                Assert.Equal(Color.FromArgb(255, 10, 20, 0), ReadObj(d.Resp + "meshes\\arm2.obj").mat.Diffuse);
+            }
+        }
+
+        // ---- SubdivMesh.cs ----
+
+        [Fact]
+        public void Subdiv_Cube_Gives24Quads26Vertices48Edges_AndSubdividesAgain()
+        {
+            using (var d = new EngineData())
+            {
+                var sm = new SubdivMesh();
+                sm.fromFile(d.WriteCube("meshes\\cube.txt"));
+                sm.SubDivide();
+                sm.SaveAsObj(d.Resp + "meshes\\cube1.obj");
+                string[] once = File.ReadAllLines(Path.Combine(d.Root, "meshes", "cube1.obj"));
+                Assert.Equal(26, once.Count(l => l.StartsWith("v ")));
+                Assert.Equal(24, once.Count(l => l.StartsWith("f ")));
+
+                // The second step makes one vertex per edge, old vertex and face: 48 + 26 + 24.
+                sm.SubDivide();
+                sm.SaveAsObj(d.Resp + "meshes\\cube2.obj");
+                string[] twice = File.ReadAllLines(Path.Combine(d.Root, "meshes", "cube2.obj"));
+                Assert.Equal(98, twice.Count(l => l.StartsWith("v ")));
+                Assert.Equal(96, twice.Count(l => l.StartsWith("f ")));
+                Assert.DoesNotContain(twice, l => l.Contains("NaN"));
+            }
+        }
+    }
+}
