@@ -25,9 +25,13 @@ namespace Vzorkovac.Tests
         public const string ArmObj = "v 1 0 0\nv 2 0 0\nv 2 1 0\nv 1 1 0\nvt 0 0\nvt 1 0\nvt 1 1\nvt 0 1\n" +
             "vn 0 0 1\nf 1/1/1 2/2/1 3/3/1 4/4/1\nmd 255 200 100 50\nx 1 1\nx 2 1\n";
 
-        public EngineData()
+        public EngineData() : this(Path.Combine(Path.GetTempPath(), "vzt_" + Guid.NewGuid().ToString("N")))
         {
-            Root = Path.Combine(Path.GetTempPath(), "vzt_" + Guid.NewGuid().ToString("N"));
+        }
+
+        public EngineData(string root)
+        {
+            Root = root;
             foreach (string d in new[] { "models", "meshes", "anims", "sound", "textures" })
                 Directory.CreateDirectory(Path.Combine(Root, d));
             Resp = Root + "\\";
@@ -40,12 +44,18 @@ namespace Vzorkovac.Tests
             return Resp + name;
         }
 
+        /// <summary>Writes the model of WriteModel and opens it with DirXPanel.AddMod, as the editor does.</summary>
+        public DirXModel OpenModel()
+        {
+            Panel.AddMod(Resp, WriteModel(), 1);
+            return Panel.dxmod[Panel.am];
+        }
+
         /// <summary>
         /// A model of two joints (root, and arm hanging on it at (1,0,0)), one mesh read from an
-        /// OBJ file with AddMesh, and one mesh set, written with toFile to models\man.vel and
-        /// opened with DirXPanel.AddMod, as the editor opens a model.
+        /// OBJ file with AddMesh, and one mesh set, written with toFile to models\man.vel.
         /// </summary>
-        public DirXModel OpenModel()
+        public string WriteModel()
         {
             Write("meshes\\arm.obj", ArmObj);
             DirXModel m = new DirXModel(Panel.device);
@@ -62,8 +72,7 @@ namespace Vzorkovac.Tests
             m.ms.Add(new MeshSet(0, "base"));
             m.ms[0].AddMesh();
             m.toFile(Resp + "models\\man.vel");
-            Panel.AddMod(Resp, Resp + "models\\man.vel", 1);
-            return Panel.dxmod[Panel.am];
+            return Resp + "models\\man.vel";
         }
 
         /// <summary>A cube of six quads in SubdivMesh's text form (counts, faces, edges, vertices).</summary>

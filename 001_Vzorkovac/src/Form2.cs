@@ -66,8 +66,9 @@ namespace Vzorkovac
 
             FillTextures();
             FillSets();
+            // With no set selected in Form1 (ms_sel -1), none is selected here either, so opening
+            // the dialog does not apply a set to the model.
             if (ms_sel >= 0 && ms_sel < dxmod.ms.Count) listBox1.SelectedIndex = ms_sel;
-            else if (dxmod.ms.Count > 0) listBox1.SelectedIndex = 0;
             else ShowSet();
         }
 
@@ -261,20 +262,24 @@ namespace Vzorkovac
             return p.Replace('/', '\\').TrimEnd('\\');
         }
 
-        /// <summary>
-        /// Adds a picture from the textures folder to the model's textures (td) and loads it on the
-        /// device, as the model loader does, then gives it to the selected meshes. A file that is
-        /// already in td is not added again. The name is kept relative to the textures folder,
-        /// because the model file stores it so.
-        /// </summary>
         private void button4_Click(object sender, EventArgs e)
         {//ADD TEXTURE
             string dir = TexDir;
             try { if (Directory.Exists(dir)) openFileDialog1.InitialDirectory = Path.GetFullPath(dir); }
             catch (Exception) { }
-            if (openFileDialog1.ShowDialog(this) != DialogResult.OK) return;
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK) AddTexture(openFileDialog1.FileName);
+        }
 
-            string full = NormPath(Path.GetFullPath(openFileDialog1.FileName));
+        /// <summary>
+        /// Adds a picture from the textures folder to the model's textures (td), loads it on the
+        /// device as the model loader does, and gives it to the selected meshes. A file that is
+        /// already in td is not added again, only given. The name is kept relative to the textures
+        /// folder, because the model file stores it so, e.g. "skin\arm.png".
+        /// </summary>
+        private void AddTexture(string file)
+        {
+            string dir = TexDir;
+            string full = NormPath(Path.GetFullPath(file));
             string tdir = NormPath(Path.GetFullPath(dir));
             if (!full.StartsWith(tdir + "\\", StringComparison.OrdinalIgnoreCase))
             {
@@ -292,7 +297,7 @@ namespace Vzorkovac
                 {
                     // Saving the model reads each texture's size from the picture, so only a
                     // picture that can be read here is added.
-                    using (FileStream fs = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read))
+                    using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read))
                     using (Image bmp = Image.FromStream(fs))
                     {
                         width = bmp.Width;
@@ -309,7 +314,7 @@ namespace Vzorkovac
                 t.tsub_group = -1;
                 try
                 {
-                    if (device != null) t.tex = TextureLoader.FromFile(device, openFileDialog1.FileName, width, height, 1, 0, Format.A8B8G8R8, Pool.Managed, Filter.None, Filter.None, 0);
+                    if (device != null) t.tex = TextureLoader.FromFile(device, file, width, height, 1, 0, Format.A8B8G8R8, Pool.Managed, Filter.None, Filter.None, 0);
                 }
                 catch (Exception ex)
                 {

@@ -10,6 +10,7 @@ namespace Vzorkovac
     /// Shows the help text of one topic. The texts are in files\info.txt under the working
     /// folder: each topic starts with a line holding only its number in brackets, e.g. "[3]",
     /// the next line is its title and the lines after it, up to the next such line, its text.
+    /// Each line of the text is shown as a paragraph of its own; empty lines are skipped.
     /// </summary>
     public partial class InfoForm : Form
     {
@@ -46,15 +47,9 @@ namespace Vzorkovac
                         continue;
                     }
                     if (!inside) continue;
-                    if (title == "" && text.Count == 0)
-                    {
-                        if (t != "") title = t;
-                        continue;
-                    }
-                    text.Add(line.TrimEnd());
+                    if (t == "") continue;
+                    if (title == "") title = t; else text.Add(t);
                 }
-                // Blank lines at the end of a topic are dropped.
-                while (text.Count > 0 && text[text.Count - 1] == "") text.RemoveAt(text.Count - 1);
             }
 
             if (!found)
@@ -67,7 +62,7 @@ namespace Vzorkovac
 
             Text = "Info - " + title;
             label1.Text = title;
-            textBox1.Text = string.Join("\r\n", text.ToArray());
+            textBox1.Text = string.Join("\r\n\r\n", text.ToArray());
             textBox1.SelectionStart = 0;
             textBox1.SelectionLength = 0;
             // The Close button gets the focus, so the text is not shown all selected.

@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Vzorkovac.Tests
+{
+    /// <summary>
+    /// The editor as its user starts it: a copy of the shipped working folder (001_Vzorkovac's
+    /// files\ and scenes\) beside a copy of the platform stand-in (stubs\platform), in a temp
+    /// folder; the current folder is the working folder, and Form1 is made and shown there.
+    /// Data holds the platform folder, for writing models and files into it.
+    /// </summary>
+    sealed class EditorData : IDisposable
+    {
+        public readonly string Root;
+        public readonly string Work;
+        public readonly EngineData Data;
+        public readonly Form1 Form;
+        readonly string old_dir = Directory.GetCurrentDirectory();
+
+        public EditorData()
+        {
+            string repo = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(repo, "Vzorkovac.slnx")))
+                repo = Path.GetDirectoryName(repo.TrimEnd('/'));
+            Root = Path.Combine(Path.GetTempPath(), "vze_" + Guid.NewGuid().ToString("N"));
+            Work = Path.Combine(Root, "work");
+            Copy(Path.Combine(repo, "001_Vzorkovac", "files"), Path.Combine(Work, "files"));
+            Copy(Path.Combine(repo, "001_Vzorkovac", "scenes"), Path.Combine(Work, "scenes"));
+            Copy(Path.Combine(repo, "stubs", "platform"), Path.Combine(Root, "stubs", "platform"));
+            Data = new EngineData(Path.Combine(Root, "stubs", "platform"));
+
+            Directory.SetCurrentDirectory(Work);
+            Form = new Form1();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string d in Directory.GetDirectories(from))
+                Copy(d, Path.Combine(to, Path.GetFileName(d)));
+            foreach (string f in Directory.GetFiles(from))
+                File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        }
+
+        /// <summary>The platform folder as the editor holds it (Form1.Resp_dir).</summary>
+        public string Resp { get { return Form.Resp_dir; } }
+
+        /// <summary>Calls one of Form1's own methods, private ones included.</summary>
+        public object Call(string name, params object[] args)
+        {
+            MethodInfo m = typeof(Form1).GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            try { return m.Invoke(Form, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        /// <summary>Runs a handler as its control's event does.</summary>
+        public void Click(string handler)
+        {
+            Call(handler, null, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        /// <summary>A field of Form1 (a control or a value).</summary>
+        public T Get<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        public void Set(string name, object value)
+        {
+            typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(Form, value);
+        }
+
+        /// <summary>Closes the editor as its user does, which saves the settings and the scene.</summary>
+        public void Close()
+        {
+            Form.Close();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            if (!Form.IsDisposed)
+            {
+                Form.Close();
+                Form.Dispose();
+            }
+            Data.Panel.Dispose();
+            Directory.SetCurrentDirectory(old_dir);
+            try { Directory.Delete(Root, true); } catch (IOException) { }
+        }
+    }
+}
