@@ -245,6 +245,9 @@ namespace Vzorkovac
         private void SaveScene(string file)
         {
             StreamWriter sw = new StreamWriter(curr_dir + "\\scenes\\" + file + ".txt");
+            // LoadScene reads each number up to the '\r' and then the rest of its line, so the
+            // lines end in "\r\n" on every platform.
+            sw.NewLine = "\r\n";
             // The scene text starts with a mode line: 0 means a list of models follows, each as a
             // file name plus its mesh set index; 1 means a single spot name follows.
             if (loaded_spot == "")
