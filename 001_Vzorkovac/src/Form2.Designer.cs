@@ -41,15 +41,10 @@ namespace Vzorkovac
             this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
             this.comboBox2 = new System.Windows.Forms.ComboBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.button4 = new System.Windows.Forms.Button();
             this.button5 = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
-            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
             // groupBox1
@@ -124,9 +119,6 @@ namespace Vzorkovac
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.button4);
-            this.groupBox2.Controls.Add(this.label4);
-            this.groupBox2.Controls.Add(this.pictureBox1);
             this.groupBox2.Controls.Add(this.comboBox2);
             this.groupBox2.Controls.Add(this.label3);
             this.groupBox2.Controls.Add(this.comboBox1);
@@ -134,7 +126,7 @@ namespace Vzorkovac
             this.groupBox2.Controls.Add(this.listBox2);
             this.groupBox2.Location = new System.Drawing.Point(218, 12);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(390, 340);
+            this.groupBox2.Size = new System.Drawing.Size(250, 340);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Meshes in the set";
@@ -191,37 +183,9 @@ namespace Vzorkovac
             this.comboBox2.TabIndex = 4;
             this.comboBox2.SelectionChangeCommitted += new System.EventHandler(this.comboBox2_SelectionChangeCommitted);
             // 
-            // pictureBox1
-            // 
-            this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox1.Location = new System.Drawing.Point(246, 20);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(136, 136);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox1.TabIndex = 5;
-            this.pictureBox1.TabStop = false;
-            // 
-            // label4
-            // 
-            this.label4.Location = new System.Drawing.Point(246, 160);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(136, 44);
-            this.label4.TabIndex = 6;
-            this.label4.Text = "";
-            // 
-            // button4
-            // 
-            this.button4.Location = new System.Drawing.Point(246, 307);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(136, 23);
-            this.button4.TabIndex = 7;
-            this.button4.Text = "Add texture...";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
-            // 
             // button5
             // 
-            this.button5.Location = new System.Drawing.Point(397, 362);
+            this.button5.Location = new System.Drawing.Point(257, 362);
             this.button5.Name = "button5";
             this.button5.Size = new System.Drawing.Size(130, 23);
             this.button5.TabIndex = 2;
@@ -231,7 +195,7 @@ namespace Vzorkovac
             // 
             // button6
             // 
-            this.button6.Location = new System.Drawing.Point(533, 362);
+            this.button6.Location = new System.Drawing.Point(393, 362);
             this.button6.Name = "button6";
             this.button6.Size = new System.Drawing.Size(75, 23);
             this.button6.TabIndex = 3;
@@ -239,17 +203,12 @@ namespace Vzorkovac
             this.button6.UseVisualStyleBackColor = true;
             this.button6.Click += new System.EventHandler(this.button6_Click);
             // 
-            // openFileDialog1
-            // 
-            this.openFileDialog1.Filter = "Images (*.bmp;*.png;*.jpg;*.jpeg;*.tga;*.dds)|*.bmp;*.png;*.jpg;*.jpeg;*.tga;*.dds|All files (*.*)|*.*";
-            this.openFileDialog1.Title = "Add texture";
-            // 
             // Form2
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.button6;
-            this.ClientSize = new System.Drawing.Size(620, 397);
+            this.ClientSize = new System.Drawing.Size(480, 397);
             this.Controls.Add(this.button6);
             this.Controls.Add(this.button5);
             this.Controls.Add(this.groupBox2);
@@ -267,7 +226,6 @@ namespace Vzorkovac
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -287,11 +245,7 @@ namespace Vzorkovac
         private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.ComboBox comboBox2;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Button button4;
         private System.Windows.Forms.Button button5;
         private System.Windows.Forms.Button button6;
-        private System.Windows.Forms.OpenFileDialog openFileDialog1;
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using Microsoft.DirectX.Direct3D;
 using RalnoTia;
@@ -20,9 +18,6 @@ namespace Vzorkovac
     {
         public DirXModel dxmod;
         public Device device;
-        /// <summary>
-        /// The data folder; new textures are taken from its textures folder.
-        /// </summary>
         public string resp_dir = "";
         public int ms_sel = -1;
         public int out_ms = -1;
@@ -79,7 +74,6 @@ namespace Vzorkovac
             // The set left selected is the one shown on the model, as Form1 shows it when the set
             // is picked in its own list.
             if (out_ms != -1) dxmod.InitMeshSet(out_ms);
-            ShowPreview(null);
             opened = false;
         }
 
@@ -192,8 +186,6 @@ namespace Vzorkovac
             if (any && same_ct) comboBox1.SelectedIndex = ct + 1; else comboBox1.SelectedIndex = -1;
             if (any && same_ti && ti >= -2 && ti < TexCount) comboBox2.SelectedIndex = ti + 2; else comboBox2.SelectedIndex = -1;
             num_enabled = true;
-
-            ShowPreview((any && same_ti && ti >= 0 && ti < TexCount) ? dxmod.td[ti].fname : null);
         }
 
         private void ShowSet()
@@ -205,129 +197,6 @@ namespace Vzorkovac
             groupBox2.Enabled = s != null;
             groupBox2.Text = s != null ? "Meshes in the set " + s.name : "Meshes in the set";
             FillMeshes(true);
-        }
-
-        #endregion
-
-        #region textures
-
-        /// <summary>
-        /// The folder the model's textures are in: resp_dir\textures, or, when no data folder was
-        /// handed in, the folder the model was loaded from.
-        /// </summary>
-        private string TexDir
-        {
-            get
-            {
-                string d = (resp_dir != null && resp_dir.Trim() != "") ? resp_dir : dxmod.rdir;
-                return d + "\\textures\\";
-            }
-        }
-
-        private void ShowPreview(string fname)
-        {
-            Image old = pictureBox1.Image;
-            pictureBox1.Image = null;
-            if (old != null) old.Dispose();
-            label4.Text = "";
-            if (fname == null) return;
-
-            string f = TexDir + fname;
-            label4.Text = fname;
-            if (!File.Exists(f))
-            {
-                label4.Text = fname + Environment.NewLine + "(file not found)";
-                return;
-            }
-            try
-            {
-                // The picture is read through a stream and copied, so the file is not kept open
-                // while the dialog shows it. The stream also takes the path as the program gives
-                // it (with backslashes), where Image.FromFile would hand it on unchanged to GDI+.
-                using (FileStream fs = new FileStream(f, FileMode.Open, FileAccess.Read))
-                using (Image img = Image.FromStream(fs))
-                {
-                    pictureBox1.Image = new Bitmap(img);
-                    label4.Text = fname + Environment.NewLine + img.Width + " x " + img.Height;
-                }
-            }
-            catch (Exception)
-            {
-                label4.Text = fname + Environment.NewLine + "(no preview)";
-            }
-        }
-
-        private static string NormPath(string p)
-        {
-            return p.Replace('/', '\\').TrimEnd('\\');
-        }
-
-        private void button4_Click(object sender, EventArgs e)
-        {//ADD TEXTURE
-            string dir = TexDir;
-            try { if (Directory.Exists(dir)) openFileDialog1.InitialDirectory = Path.GetFullPath(dir); }
-            catch (Exception) { }
-            if (openFileDialog1.ShowDialog(this) == DialogResult.OK) AddTexture(openFileDialog1.FileName);
-        }
-
-        /// <summary>
-        /// Adds a picture from the textures folder to the model's textures (td), loads it on the
-        /// device as the model loader does, and gives it to the selected meshes. A file that is
-        /// already in td is not added again, only given. The name is kept relative to the textures
-        /// folder, because the model file stores it so, e.g. "skin\arm.png".
-        /// </summary>
-        private void AddTexture(string file)
-        {
-            string dir = TexDir;
-            string full = NormPath(Path.GetFullPath(file));
-            string tdir = NormPath(Path.GetFullPath(dir));
-            if (!full.StartsWith(tdir + "\\", StringComparison.OrdinalIgnoreCase))
-            {
-                MessageBox.Show("The texture has to be in the folder " + Path.GetFullPath(dir), "Add texture");
-                return;
-            }
-            string fname = full.Substring(tdir.Length + 1);
-
-            int ind = -1;
-            for (int i = 0; i < TexCount; i++) if (string.Equals(dxmod.td[i].fname, fname, StringComparison.OrdinalIgnoreCase)) ind = i;
-            if (ind == -1)
-            {
-                int width, height;
-                try
-                {
-                    // Saving the model reads each texture's size from the picture, so only a
-                    // picture that can be read here is added.
-                    using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read))
-                    using (Image bmp = Image.FromStream(fs))
-                    {
-                        width = bmp.Width;
-                        height = bmp.Height;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show("The picture can not be read: " + ex.Message, "Add texture");
-                    return;
-                }
-
-                TextureData t = new TextureData(fname);
-                t.tsub_group = -1;
-                try
-                {
-                    if (device != null) t.tex = TextureLoader.FromFile(device, file, width, height, 1, 0, Format.A8B8G8R8, Pool.Managed, Filter.None, Filter.None, 0);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show("The texture can not be loaded: " + ex.Message, "Add texture");
-                    return;
-                }
-                if (dxmod.td == null) dxmod.td = new List<TextureData>();
-                dxmod.td.Add(t);
-                ind = dxmod.td.Count - 1;
-                FillTextures();
-            }
-
-            SetTexture(ind);
         }
 
         #endregion
