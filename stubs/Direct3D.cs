@@ -182,34 +182,10 @@ namespace Microsoft.DirectX.Direct3D
     /// </summary>
     public struct Material
     {
-        private Color ambient;
-        private Color diffuse;
-        private Color specular;
-        private float specularSharpness;
-
-        public Color Ambient
-        {
-            get { return ambient; }
-            set { ambient = value; }
-        }
-
-        public Color Diffuse
-        {
-            get { return diffuse; }
-            set { diffuse = value; }
-        }
-
-        public Color Specular
-        {
-            get { return specular; }
-            set { specular = value; }
-        }
-
-        public float SpecularSharpness
-        {
-            get { return specularSharpness; }
-            set { specularSharpness = value; }
-        }
+        public Color Ambient { get; set; }
+        public Color Diffuse { get; set; }
+        public Color Specular { get; set; }
+        public float SpecularSharpness { get; set; }
     }
 
     /// <summary>

@@ -551,7 +551,6 @@ namespace Vzorkovac
             dirXPanel1.disable_camera = true;
             if (timer1.Enabled) button29_Click(null, null);
             ReleaseMods();
-            listBox17.Items.Clear();
             adir.Clear();
 
             spot2.Load(file);
