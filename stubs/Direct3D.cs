@@ -542,7 +542,7 @@ namespace Microsoft.DirectX.Direct3D
                 {
                     graphics.Clear(srcSurface.Fill);
                 }
-                bitmap.Save(destFile, imageFormat);
+                bitmap.Save(Path.GetFullPath(destFile), imageFormat);
             }
         }
     }

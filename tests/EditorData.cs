@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Vzorkovac.Tests
 {
@@ -62,6 +64,37 @@ namespace Vzorkovac.Tests
         {
             Call(handler, null, EventArgs.Empty);
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs a handler that shows a file dialog, which a timer answers as its user does: it
+        /// types path (in Mono's form, with '/') into the file name box and presses Open.
+        /// </summary>
+        public void ClickOpening(string handler, string path)
+        {
+            bool answered = false;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
+                Button open = d == null ? null : d.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+                if (open == null) return;
+                t.Stop();
+                answered = true;
+                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                open.PerformClick();
+            };
+            t.Start();
+            try { Click(handler); }
+            finally { t.Stop(); t.Dispose(); }
+            Assert.True(answered, handler + " showed no file dialog");
+        }
+
+        /// <summary>Moves the time bar (hScrollBar10) to pos, as its user does.</summary>
+        public void Scroll(int pos)
+        {
+            Get<HScrollBar>("hScrollBar10").Value = pos;
+            Call("hScrollBar10_Scroll", null, null);
         }
 
         /// <summary>A field of Form1 (a control or a value).</summary>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Vzorkovac.Tests
 {
-    /// <summary>The editor's mended slips (issue 7), each through Form1's own handler.</summary>
+    /// <summary>The editor's mended slips (issues 7 and 11), each through Form1's own handler.</summary>
     public class EditorSlipTests
     {
         /// <summary>
@@ -36,12 +36,6 @@ namespace Vzorkovac.Tests
             return ed.Form.Act_Mod;
         }
 
-        static void Scroll(EditorData ed, int pos)
-        {
-            ed.Get<HScrollBar>("hScrollBar10").Value = pos;
-            ed.Call("hScrollBar10_Scroll", null, null);
-        }
-
         [Fact]
         public void LoadScene_Button170_LastModelOnMeshSet1_OpensItOnThatSet()
         {
@@ -66,11 +60,11 @@ namespace Vzorkovac.Tests
             using (var ed = new EditorData())
             {
                 Open(ed, 1, true, "root", "arm");
-                Scroll(ed, 200);
+                ed.Scroll(200);
                 ed.Click("button42_Click");
-                Scroll(ed, 600);
+                ed.Scroll(600);
                 ed.Click("button42_Click");
-                Scroll(ed, 200); // selects event 0
+                ed.Scroll(200); // selects event 0
                 var amount = ed.Get<NumericUpDown>("numericUpDown18");
                 amount.Value = 7;
                 ed.Click("button56_Click");
@@ -87,7 +81,7 @@ namespace Vzorkovac.Tests
             using (var ed = new EditorData())
             {
                 Open(ed, 2, false, "root", "arm");
-                Scroll(ed, 500); // away from the start entry at frame 0
+                ed.Scroll(500); // away from the start entry at frame 0
                 ed.Get<TabControl>("tabControl1").SelectedIndex = 2; // lists the sets in comboBox10
                 Assert.Empty(ed.Get<ComboBox>("comboBox3").Items);
                 ed.Get<ComboBox>("comboBox10").SelectedIndex = 1;
@@ -107,7 +101,7 @@ namespace Vzorkovac.Tests
                 EventChangeMS c = ed.Form.Act_Anim.Act_Aset.change_ms[0];
                 c.dm_ind = new List<int> { 5, 0 };
                 c.dm_stat = new List<int> { 1, 0 };
-                Scroll(ed, 0); // selects the change and shows its list
+                ed.Scroll(0); // selects the change and shows its list
                 Assert.Equal(new[] { 0 }, c.dm_ind.ToArray());
                 Assert.Equal(new[] { 0 }, c.dm_stat.ToArray());
                 Assert.StartsWith("OFF 0", (string)ed.Get<ListBox>("listBox11").Items[0]);
@@ -121,7 +115,7 @@ namespace Vzorkovac.Tests
             using (var ed = new EditorData())
             {
                 Open(ed, 1, false, "root", "x-arm_l", "x-arm_r");
-                Scroll(ed, 0); // selects key 0
+                ed.Scroll(0); // selects key 0
                 JointStatus key = ed.Form.Act_Anim.Act_Aset.apoint[0];
                 key.rot[1] = new Vector3(1, 2, 3);
                 key.rot[2] = new Vector3(4, 5, 6);
@@ -159,6 +153,70 @@ namespace Vzorkovac.Tests
                 ed.Get<NumericUpDown>("numericUpDown57").Value = 2.5m;
                 ed.Click("button42_Click");
                 Assert.Equal(2.5f, ed.Form.Act_Anim.Act_Aset.event_pg.Single().diameter);
+            }
+        }
+
+        [Fact]
+        public void SlotTo0_Button24_AfterTheTimeBarMoved_ZeroesThePickedSlotsJoint()
+        {
+            using (var ed = new EditorData())
+            {
+                Open(ed, 1, false, "root", "arm");
+                var bars = ed.Get<HScrollBar[]>("anim_sbar");
+                ed.Scroll(0); // selects key 0
+                ed.Get<ComboBox[]>("anim_cbox")[1].SelectedIndex = 1; // the arm, in slot 1
+                bars[3].Value = 40;
+                ed.Call("Anim_HScrollBar", bars[3], null);
+                ed.Scroll(0);
+                ed.Click("button24_Click");
+                Assert.Equal(0f, ed.Form.Act_Anim.Act_Aset.apoint[0].rot[1].X);
+            }
+        }
+
+        [Fact]
+        public void SlotTo0_Button24_AfterSlot0IsPicked_ZeroesSlot0sJoint()
+        {
+            using (var ed = new EditorData())
+            {
+                Open(ed, 1, false, "root", "arm");
+                ed.Scroll(0); // selects key 0
+                ed.Get<DirXPanel>("dirXPanel1").SetJAngle(0, 0.5f, 0, 0);
+                ed.Get<DirXPanel>("dirXPanel1").SetJAngle(1, 0.5f, 0, 0);
+                ed.Get<ComboBox[]>("anim_cbox")[0].SelectedIndex = 0; // fills slot 1 with the arm
+                ed.Click("button24_Click");
+                Assert.Equal(new[] { 0f, 0.5f }, ed.Form.Act_Mod.jo.Select(j => j.Rot.X).ToArray());
+            }
+        }
+
+        [Fact]
+        public void SaveMeshes_Button13_AsTheEditorStarts_WritesEachMeshBackToItsFile()
+        {
+            using (var ed = new EditorData())
+            {
+                Open(ed, 1, false, "root", "arm");
+                string file = Path.Combine(ed.Data.Root, "meshes", "arm.obj");
+                File.Delete(file);
+                ed.Click("button13_Click");
+                Assert.Equal(2, EngineData.ReadObj(file).f.Count);
+            }
+        }
+
+        [Fact]
+        public void ResaveAllSpots_Button98_ResavesEverySpotWithTheStickTypeSet()
+        {
+            using (var ed = new EditorData())
+            {
+                Open(ed, 1, true, "root", "arm").anim.Act_Aset.event_pg.Add(new EventPG { frame = 500, delay = 100 });
+                TextBox name = ed.Get<TextBox>("textBox14");
+                foreach (string spot in new[] { "a", "b" }) { name.Text = spot; ed.Click("button88_Click"); }
+
+                ed.Click("button98_Click");
+                foreach (string spot in new[] { "a", "b" })
+                {
+                    var s = new Spot2Info();
+                    s.Load(Path.Combine(ed.Data.Root, "anims", spot + ".spt"));
+                    Assert.Equal(1, s.actor[0].anim.aset[0].event_pg[0].stick_type);
+                }
             }
         }
     }

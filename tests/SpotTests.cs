@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.DirectX;
 using RalnoTia;
@@ -127,6 +129,34 @@ namespace Vzorkovac.Tests
                 Assert.Equal(700, set.apoint[2].frame);
                 Assert.Equal(0.75f, set.apoint[2].rot[1].Y);
                 Assert.Equal("wave", ed.Get<ListBox>("listBox18").SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void OldSpot_Button87_OpensEachActorWithItsAnimation_AndTheShots()
+        {
+            using (var ed = new EditorData())
+            {
+                ed.Data.WriteModel();
+                var old = new SpotClass();
+                foreach (int frame in new[] { 300, 600 })
+                {
+                    var an = new Animation(2, 1000, 0);
+                    an.AddAPoint(frame);
+                    an.toFile(Path.Combine(ed.Data.Root, "anims", "a" + frame + ".ave"));
+                    old.actor.Add("models\\man.vel");
+                    old.anim.Add("anims\\a" + frame + ".ave");
+                }
+                old.sd.Add(new SpotData());
+                string file = Path.Combine(ed.Data.Root, "anims", "old.spo");
+                old.Save(file);
+
+                ed.ClickOpening("button87_Click", file);
+                var mods = ed.Get<DirXPanel>("dirXPanel1").dxmod;
+                Assert.Equal(2, mods.Count);
+                Assert.Equal(new[] { 300, 600 }, mods.Select(m => m.anim.aset[0].apoint[2].frame).ToArray());
+                Assert.Single(ed.Get<ListBox>("listBox22").Items);
+                Assert.Equal("anims\\old", ed.Get<TextBox>("textBox11").Text);
             }
         }
     }

@@ -153,7 +153,7 @@ public partial class Form1 : Form {
             openFileDialog2.RestoreDirectory = true;
 
             if (openFileDialog2.ShowDialog() != DialogResult.Cancel) {
-                fname = openFileDialog2.FileName;
+                fname = Path.GetFullPath(openFileDialog2.FileName).Replace('/', '\\');
                 this.Text = fname;
                 // Keeps the folder part of the path by removing the file name; any other
                 // occurrence of that name in the path is removed too.
@@ -441,7 +441,7 @@ public partial class Form1 : Form {
         openFileDialog1.RestoreDirectory = true;
 
         if (openFileDialog1.ShowDialog() != DialogResult.Cancel) {
-            OpenModel(openFileDialog1.FileName);            
+            OpenModel(Path.GetFullPath(openFileDialog1.FileName).Replace('/', '\\'));            
         }
 
         dirXPanel1.disable_camera = false;

@@ -42,7 +42,7 @@ namespace Vzorkovac
 
             if (names.Length != 0)
             {
-                fname = names[0]; this.Text = fname;
+                fname = Path.GetFullPath(names[0]).Replace('/', '\\'); this.Text = fname;
                 adir[dirXPanel1.am] = rd;
 
                 // num_enabled is turned off so that setting textBox1 does not trigger its change
@@ -282,7 +282,7 @@ namespace Vzorkovac
 
              if (names.Length != 0)
              {
-                fname = names[0]; this.Text = fname;
+                fname = Path.GetFullPath(names[0]).Replace('/', '\\'); this.Text = fname;
                 adir[dirXPanel1.am] = rd;
 
                 num_enabled = false; textBox1.Text = sc.ParseFrom(fname, false, '.', '\\'); num_enabled = true;
@@ -481,12 +481,15 @@ namespace Vzorkovac
                 // Clear runs after the loop above has already emptied the list, so this only
                 // guarantees an empty list.
                 dirXPanel1.dxmod.Clear();
-                fname = openFileDialog4.FileName;
+                fname = Path.GetFullPath(openFileDialog4.FileName).Replace('/', '\\');
                 
                 // Only the ".spo" suffix is stripped here, even though button88_Click saves ".spt"
                 // files.
                 textBox11.Text = fname.Replace(Resp_dir,"").Replace(".spo","");
                 s.Load(fname);
+                // The actors are taken before the models open, since selecting each model in
+                // listBox17 reads its actor.
+                spot2.CopyFromSpot1(s);
 
                 // An actor whose model file is missing is skipped completely, so no adir entry is
                 // added for it and later adir indices shift relative to s.anim.
@@ -516,8 +519,6 @@ namespace Vzorkovac
                     InitModel();
                     } else adir.Add("");
                 }
-                
-                spot2.CopyFromSpot1(s);
 
                 // apply  
                 listBox22.Items.Clear();
@@ -838,11 +839,9 @@ namespace Vzorkovac
             // Turning enable_ask off stops button88_Click from asking before it overwrites each
             // existing spot file during the batch.
             enable_ask = false;
-            // The loop starts at file index 600, so the first 600 .spt files found are skipped;
-            // with 600 or fewer files nothing is processed.
-            for (int i = 600; i < names.Length; i++)
+            for (int i = 0; i < names.Length; i++)
             {
-                if (File.Exists(names[i])) LoadSpot(names[i]);
+                if (File.Exists(names[i])) LoadSpot(Path.GetFullPath(names[i]).Replace('/', '\\'));
 
                 for (int j = 0; j < spot2.actor.Count; j++)
                 if (spot2.actor[j].anim_active)
@@ -864,7 +863,7 @@ namespace Vzorkovac
                 button88_Click(null, null);
 
                 // The log file is recreated on every write, so it only ever holds the latest
-                // progress line, written every 50th index (600, 650, ...).
+                // progress line, written every 50th index (0, 50, ...).
                 if (i % 50 == 0) { StreamWriter w = new StreamWriter("alog.txt"); w.WriteLine(i + ":" + names.Length + " - " + names[i]); w.Close(); }
 
             }

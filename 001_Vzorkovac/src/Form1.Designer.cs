@@ -1229,6 +1229,7 @@ namespace Vzorkovac
             this.textBox4.Name = "textBox4";
             this.textBox4.Size = new System.Drawing.Size(80, 20);
             this.textBox4.TabIndex = 9;
+            this.textBox4.Text = ".obj";
             // 
             // label108
             // 
@@ -1245,6 +1246,7 @@ namespace Vzorkovac
             this.textBox5.Name = "textBox5";
             this.textBox5.Size = new System.Drawing.Size(80, 20);
             this.textBox5.TabIndex = 11;
+            this.textBox5.Text = ".obj";
             // 
             // button13
             // 

@@ -127,7 +127,7 @@ namespace Vzorkovac {
 
             bool file_found = false;
 
-            file_found = LoadScenarios(Directory.GetParent(Directory.GetCurrentDirectory()).ToString() + "\\");
+            file_found = LoadScenarios(Path.GetFullPath(Directory.GetParent(Directory.GetCurrentDirectory()).ToString() + "\\").Replace('/', '\\'));
             // The second folder is scanned only when the first one held no scenario file.
             if (!file_found)
                 file_found = LoadScenarios(@"C:\Users\Ralvovik\Desktop\Projects\EVLELIX project\EVLELIX\DirXStart\bin\Debug\");
@@ -626,8 +626,9 @@ namespace Vzorkovac {
                         if ( anim_cbox[0].SelectedIndex + j < Act_Mod.jo.Count )
                             anim_cbox[j].SelectedIndex = anim_cbox[0].SelectedIndex + j;
                      // Setting the other slots ran this handler again for each of them and changed
-                     // josel, so it is pointed back at slot 0's joint.
+                     // josel and cbsel, so both are pointed back at slot 0.
                      josel = anim_cbox[0].SelectedIndex;
+                     cbsel = 0;
                 }
 
                 
@@ -773,8 +774,10 @@ namespace Vzorkovac {
 // ************************ horizontal scrollbar for model animation
         private void hScrollBar10_Scroll( object sender, ScrollEventArgs e ) {
 
-            // josel is saved here because the Anim_CBox loop below overwrites it for every slot.
+            // josel and cbsel are saved here because the Anim_CBox loop below overwrites them for
+            // every slot.
             int josel_t = josel;
+            int cbsel_t = cbsel;
 
             label27.Text = hScrollBar10.Value.ToString();
 
@@ -844,6 +847,7 @@ namespace Vzorkovac {
             APointsRedraw();
 
             josel = josel_t;
+            cbsel = cbsel_t;
             SelectJoint();
             dirXPanel1.Render();
 

@@ -288,7 +288,7 @@ namespace RalnoTia
                     stream.Write(td.Count);
                     for (i = 0; i < td.Count; i++)
                     {
-                        bitmap = new System.Drawing.Bitmap(rdir + "\\textures\\" + td[i].fname);
+                        bitmap = new System.Drawing.Bitmap(Path.GetFullPath(rdir + "\\textures\\" + td[i].fname));
                         stream.Write(td[i].fname);
                         stream.Write(bitmap.Width);
                         stream.Write(bitmap.Height);
@@ -464,7 +464,7 @@ namespace RalnoTia
                         td_map.Add(i);
                         if ((td[i].tsub_group == -1) || (td[i].subst == i))
                         {
-                            bitmap = new System.Drawing.Bitmap(rdir + "\\textures\\" + td[i].fname);
+                            bitmap = new System.Drawing.Bitmap(Path.GetFullPath(rdir + "\\textures\\" + td[i].fname));
                             stream.Write(td[i].fname);
                             stream.Write(bitmap.Width);
                             stream.Write(bitmap.Height);
@@ -1019,8 +1019,9 @@ namespace RalnoTia
 		/// Draws every visible mesh along with its mesh-bound particles, then the fountains, then
 		/// optional joint and emitter markers. All of these are placed relative to the caller's
 		/// world matrix shifted by anim.off_pos. The world matrix is left changed afterwards.
+		/// With textures off, every mesh is drawn with no texture bound.
 		/// </summary>
-		public void Draw(Device device, int modifier)
+		public void Draw(Device device, int modifier, bool textures)
         {
             Matrix rel_off, pro_anim;
             rel_off = device.Transform.World;
@@ -1037,7 +1038,7 @@ namespace RalnoTia
 				device.Transform.World *= rel_off;
                 if (dm[i].visible)
                 {
-                    if ((dm[i].act_tex > -1) && (dm[i].act_tex < td.Count))
+                    if (textures && (dm[i].act_tex > -1) && (dm[i].act_tex < td.Count))
                     {
                         // If the texture has been substituted, the chosen member of its group is
                         // bound instead.

@@ -193,7 +193,7 @@ namespace RalnoTia
         // The world matrix is reset before each model, so a transform left by one model's Draw
         // does not carry into the next.
         device.Transform.World = Matrix.Identity;
-        dxmod[i].Draw(device, -1);
+        dxmod[i].Draw(device, -1, textures);
       }
 
       // Rysuj markery (nowe) (dla am)
