@@ -19,24 +19,7 @@ namespace Vzorkovac.Tests
         /// <summary>Runs handler while a timer answers the dialog of type D with answer; gives the dialog.</summary>
         static D Answer<D>(EditorData ed, string handler, Action<D> answer) where D : Form
         {
-            D shown = null;
-            Exception err = null;
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                D d = Application.OpenForms.OfType<D>().FirstOrDefault(f => f.Visible);
-                if (d == null) return;
-                t.Stop();
-                shown = d;
-                try { answer(d); }
-                catch (Exception x) { err = x; d.Close(); }
-            };
-            t.Start();
-            try { ed.Click(handler); }
-            finally { t.Stop(); t.Dispose(); }
-            if (err != null) throw err;
-            Assert.True(shown != null, handler + " showed no " + typeof(D).Name);
-            return shown;
+            return (D)ed.ClickAnswering(handler, typeof(D).Name, f => f is D, f => answer((D)f));
         }
 
         static T C<T>(Form d, string name) where T : Control

@@ -67,27 +67,44 @@ namespace Vzorkovac.Tests
         }
 
         /// <summary>
-        /// Runs a handler that shows a file dialog, which a timer answers as its user does: it
-        /// types path (in Mono's form, with '/') into the file name box and presses Open.
+        /// Runs a handler whose modal dialog (the first shown form that which accepts) a timer,
+        /// started before the handler, answers inside the dialog's loop as its user does; gives
+        /// the dialog.
         /// </summary>
-        public void ClickOpening(string handler, string path)
+        public Form ClickAnswering(string handler, string what, Func<Form, bool> which, Action<Form> answer)
         {
-            bool answered = false;
+            Form shown = null;
+            Exception err = null;
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
-                Button open = d == null ? null : d.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
-                if (open == null) return;
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible && which(f));
+                if (d == null) return;
                 t.Stop();
-                answered = true;
-                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                open.PerformClick();
+                shown = d;
+                try { answer(d); }
+                catch (Exception x) { err = x; d.Close(); }
             };
             t.Start();
             try { Click(handler); }
             finally { t.Stop(); t.Dispose(); }
-            Assert.True(answered, handler + " showed no file dialog");
+            if (err != null) throw err;
+            Assert.True(shown != null, handler + " showed no " + what);
+            return shown;
+        }
+
+        /// <summary>
+        /// Runs a handler whose file dialog is answered as its user does: path (in Mono's form,
+        /// with '/') is typed into the file name box and Open is pressed.
+        /// </summary>
+        public void ClickOpening(string handler, string path)
+        {
+            Func<Form, Button> open = f => f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+            ClickAnswering(handler, "file dialog", f => open(f) != null, d =>
+            {
+                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                open(d).PerformClick();
+            });
         }
 
         /// <summary>Moves the time bar (hScrollBar10) to pos, as its user does.</summary>
