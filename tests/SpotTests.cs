@@ -133,30 +133,37 @@ namespace Vzorkovac.Tests
         }
 
         [Fact]
-        public void OldSpot_Button87_OpensEachActorWithItsAnimation_AndTheShots()
+        public void OldSpot_Button87_SavedWithButton88_Button175_OpensEachActorWithItsAnimation_AndTheShots()
         {
             using (var ed = new EditorData())
             {
                 ed.Data.WriteModel();
+                var an = new Animation(2, 1000, 0);
+                an.Act_Aset.name = "old_walk";
+                an.AddAPoint(300);
+                an.toFile(Path.Combine(ed.Data.Root, "anims", "old_man.ave"));
                 var old = new SpotClass();
-                foreach (int frame in new[] { 300, 600 })
-                {
-                    var an = new Animation(2, 1000, 0);
-                    an.AddAPoint(frame);
-                    an.toFile(Path.Combine(ed.Data.Root, "anims", "a" + frame + ".ave"));
-                    old.actor.Add("models\\man.vel");
-                    old.anim.Add("anims\\a" + frame + ".ave");
-                }
-                old.sd.Add(new SpotData());
+                old.actor.AddRange(new[] { "models\\man.vel", "models\\man.vel" });
+                old.anim.AddRange(new[] { "anims\\old_man.ave", "" }); // the second actor has no animation
+                old.sd.AddRange(new[] { new SpotData(), new SpotData() });
                 string file = Path.Combine(ed.Data.Root, "anims", "old.spo");
                 old.Save(file);
 
                 ed.ClickOpening("button87_Click", file);
                 var mods = ed.Get<DirXPanel>("dirXPanel1").dxmod;
                 Assert.Equal(2, mods.Count);
-                Assert.Equal(new[] { 300, 600 }, mods.Select(m => m.anim.aset[0].apoint[2].frame).ToArray());
-                Assert.Single(ed.Get<ListBox>("listBox22").Items);
+                Assert.Equal(300, mods[0].anim.aset[0].apoint[2].frame);
                 Assert.Equal("anims\\old", ed.Get<TextBox>("textBox11").Text);
+
+                ed.Get<TextBox>("textBox14").Text = "conv";
+                ed.Click("button88_Click");
+                Clipboard.SetText("conv.spt");
+                ed.Click("button175_Click");
+                Assert.Equal(2, mods.Count);
+                Assert.Equal("old_walk", mods[0].anim.aset[0].name);
+                Assert.Equal(300, mods[0].anim.aset[0].apoint[2].frame);
+                Assert.Equal(2, ed.Get<ListBox>("listBox22").Items.Count);
+                Assert.Equal(ed.Resp + "anims\\conv.spt", ed.Get<string>("loaded_spot"));
             }
         }
     }

@@ -498,6 +498,7 @@ namespace Vzorkovac
                 {
                     string rt = Resp_dir + s.actor[i];
                     dirXPanel1.AddMod(Resp_dir, rt, 1f);
+                    spot2.actor[i].anim = dirXPanel1.dxmod[dirXPanel1.am].anim;
                     listBox17.Items.Add(sc.ParseFrom(rt,false, '.','\\') + string.Format(" ({0})", dirXPanel1.am));
                     listBox17.SelectedIndex = dirXPanel1.am;
                     if (Act_Mod.JointNmr > 0) FocusAtJoint(0);

@@ -720,7 +720,7 @@ namespace Vzorkovac
             // label101
             // 
             this.label101.AutoSize = true;
-            this.label101.Location = new System.Drawing.Point(151, 682);
+            this.label101.Location = new System.Drawing.Point(175, 682);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(38, 13);
             this.label101.TabIndex = 6;
@@ -729,7 +729,7 @@ namespace Vzorkovac
             // label63
             // 
             this.label63.AutoSize = true;
-            this.label63.Location = new System.Drawing.Point(195, 682);
+            this.label63.Location = new System.Drawing.Point(219, 682);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(14, 13);
             this.label63.TabIndex = 7;
@@ -738,7 +738,7 @@ namespace Vzorkovac
             // label102
             // 
             this.label102.AutoSize = true;
-            this.label102.Location = new System.Drawing.Point(215, 682);
+            this.label102.Location = new System.Drawing.Point(239, 682);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(38, 13);
             this.label102.TabIndex = 8;
@@ -752,7 +752,7 @@ namespace Vzorkovac
             0,
             0,
             65536});
-            this.numericUpDown21.Location = new System.Drawing.Point(259, 676);
+            this.numericUpDown21.Location = new System.Drawing.Point(283, 676);
             this.numericUpDown21.Maximum = new decimal(new int[] {
             20,
             0,
@@ -771,7 +771,7 @@ namespace Vzorkovac
             // checkBox16
             // 
             this.checkBox16.AutoSize = true;
-            this.checkBox16.Location = new System.Drawing.Point(325, 679);
+            this.checkBox16.Location = new System.Drawing.Point(349, 679);
             this.checkBox16.Name = "checkBox16";
             this.checkBox16.Size = new System.Drawing.Size(172, 17);
             this.checkBox16.TabIndex = 10;
@@ -781,7 +781,7 @@ namespace Vzorkovac
             // label54
             // 
             this.label54.AutoSize = true;
-            this.label54.Location = new System.Drawing.Point(503, 682);
+            this.label54.Location = new System.Drawing.Point(527, 682);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(74, 13);
             this.label54.TabIndex = 11;
