@@ -153,7 +153,7 @@ public partial class Form1 : Form {
             openFileDialog2.RestoreDirectory = true;
 
             if (openFileDialog2.ShowDialog() != DialogResult.Cancel) {
-                fname = Path.GetFullPath(openFileDialog2.FileName).Replace('/', '\\');
+                fname = OwnPath(openFileDialog2.FileName);
                 this.Text = fname;
                 // Keeps the folder part of the path by removing the file name; any other
                 // occurrence of that name in the path is removed too.
@@ -441,7 +441,7 @@ public partial class Form1 : Form {
         openFileDialog1.RestoreDirectory = true;
 
         if (openFileDialog1.ShowDialog() != DialogResult.Cancel) {
-            OpenModel(Path.GetFullPath(openFileDialog1.FileName).Replace('/', '\\'));            
+            OpenModel(OwnPath(openFileDialog1.FileName));            
         }
 
         dirXPanel1.disable_camera = false;

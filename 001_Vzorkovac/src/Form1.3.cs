@@ -863,7 +863,7 @@ namespace Vzorkovac
             openFileDialog3.InitialDirectory = Path.GetFullPath(Resp_dir + "sound");
             openFileDialog3.RestoreDirectory = true;
             if (openFileDialog3.ShowDialog() != DialogResult.Cancel)
-                textBox2.Text = Path.GetFullPath(openFileDialog3.FileName).Replace('/', '\\').Replace(Resp_dir + "sound", "");
+                textBox2.Text = OwnPath(openFileDialog3.FileName).Replace(Resp_dir + "sound", "");
         }
 
         private void button64_Click(object sender, EventArgs e)
@@ -871,7 +871,7 @@ namespace Vzorkovac
             openFileDialog3.InitialDirectory = Path.GetFullPath(Resp_dir + "\\sound");
             openFileDialog3.RestoreDirectory = true;
             if (openFileDialog3.ShowDialog() != DialogResult.Cancel)
-                textBox3.Text = Path.GetFullPath(openFileDialog3.FileName).Replace('/', '\\').Replace(Resp_dir + "sound", "");
+                textBox3.Text = OwnPath(openFileDialog3.FileName).Replace(Resp_dir + "sound", "");
         }
 
         private void button60_Click(object sender, EventArgs e)

@@ -42,7 +42,7 @@ namespace Vzorkovac
 
             if (names.Length != 0)
             {
-                fname = Path.GetFullPath(names[0]).Replace('/', '\\'); this.Text = fname;
+                fname = OwnPath(names[0]); this.Text = fname;
                 adir[dirXPanel1.am] = rd;
 
                 // num_enabled is turned off so that setting textBox1 does not trigger its change
@@ -282,7 +282,7 @@ namespace Vzorkovac
 
              if (names.Length != 0)
              {
-                fname = Path.GetFullPath(names[0]).Replace('/', '\\'); this.Text = fname;
+                fname = OwnPath(names[0]); this.Text = fname;
                 adir[dirXPanel1.am] = rd;
 
                 num_enabled = false; textBox1.Text = sc.ParseFrom(fname, false, '.', '\\'); num_enabled = true;
@@ -465,11 +465,7 @@ namespace Vzorkovac
             // after the dialog whether or not a file was chosen.
             dirXPanel1.disable_camera = true;
             if (timer1.Enabled) button29_Click(null, null);
-            // Setting am to 0 before each remove call always drops the first model until the list
-            // is empty.
-            while (dirXPanel1.dxmod.Count > 0) {dirXPanel1.am = 0; button27_Click(null, null); }
-
-            old_set = -1;
+            ReleaseMods();
 
             openFileDialog4.InitialDirectory = rd;
             openFileDialog4.RestoreDirectory = true;
@@ -481,7 +477,7 @@ namespace Vzorkovac
                 // Clear runs after the loop above has already emptied the list, so this only
                 // guarantees an empty list.
                 dirXPanel1.dxmod.Clear();
-                fname = Path.GetFullPath(openFileDialog4.FileName).Replace('/', '\\');
+                fname = OwnPath(openFileDialog4.FileName);
                 
                 // Only the ".spo" suffix is stripped here, even though button88_Click saves ".spt"
                 // files.
@@ -540,7 +536,8 @@ namespace Vzorkovac
 
         private void ReleaseMods()
         {
-            // As in button87_Click: the first model is removed until the list is empty.
+            // Setting am to 0 before each remove call always drops the first model until the list
+            // is empty.
             while (dirXPanel1.dxmod.Count > 0) { dirXPanel1.am = 0; button27_Click(null, null); }
             old_set = -1;
         }
@@ -842,7 +839,7 @@ namespace Vzorkovac
             enable_ask = false;
             for (int i = 0; i < names.Length; i++)
             {
-                if (File.Exists(names[i])) LoadSpot(Path.GetFullPath(names[i]).Replace('/', '\\'));
+                if (File.Exists(names[i])) LoadSpot(OwnPath(names[i]));
 
                 for (int j = 0; j < spot2.actor.Count; j++)
                 if (spot2.actor[j].anim_active)

@@ -567,7 +567,7 @@ namespace Vzorkovac
             {
                 d.Filter = "Spot files (*.spt)|*.spt";
                 d.InitialDirectory = Path.GetFullPath(Resp_dir + "anims");
-                if (d.ShowDialog() != DialogResult.Cancel) LoadImportSpot(Path.GetFullPath(d.FileName).Replace('/', '\\'));
+                if (d.ShowDialog() != DialogResult.Cancel) LoadImportSpot(OwnPath(d.FileName));
             }
         }
 

@@ -127,7 +127,7 @@ namespace Vzorkovac {
 
             bool file_found = false;
 
-            file_found = LoadScenarios(Path.GetFullPath(Directory.GetParent(Directory.GetCurrentDirectory()).ToString() + "\\").Replace('/', '\\'));
+            file_found = LoadScenarios(OwnPath(Directory.GetParent(Directory.GetCurrentDirectory()).ToString() + "\\"));
             // The second folder is scanned only when the first one held no scenario file.
             if (!file_found)
                 file_found = LoadScenarios(@"C:\Users\Ralvovik\Desktop\Projects\EVLELIX project\EVLELIX\DirXStart\bin\Debug\");
@@ -196,6 +196,13 @@ namespace Vzorkovac {
                 
         }
 
+
+        // Under Mono the dialogs and folder listings give paths with '/'; the editor takes paths
+        // apart at '\', so each such path is brought to that form where it is taken
+        // (MONO_IOMAP=all maps it back on every file access).
+        static string OwnPath( string path ) {
+            return Path.GetFullPath(path).Replace('/', '\\');
+        }
 
         public bool LoadScenarios( string dir ) {
 
