@@ -32,6 +32,11 @@ namespace Vzorkovac.Tests
             {
                 ed.Click("button170_Click");
                 Assert.Empty(ed.Get<DirXPanel>("dirXPanel1").dxmod);
+
+                // A scene file whose last number has no line end after it reads the same.
+                File.WriteAllText(Path.Combine(ed.Work, "scenes", "restore_last.txt"), "0\r\n0");
+                ed.Click("button170_Click");
+                Assert.Empty(ed.Get<DirXPanel>("dirXPanel1").dxmod);
             }
         }
 

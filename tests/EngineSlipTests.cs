@@ -1,6 +1,9 @@
+using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Microsoft.DirectX;
 using Microsoft.DirectX.AudioVideoPlayback;
 using ObjFile;
@@ -127,6 +130,18 @@ namespace Vzorkovac.Tests
             }
         }
 
+        [Fact]
+        public void Obj_FaceWithRelativeIndicesAfterTwoSpaces_ReadAsTheSameCorners()
+        {
+            using (var d = new EngineData())
+            {
+                string relative = ArmObj.Replace("f 1/1/1 2/2/1 3/3/1 4/4/1", "f  -4/-4/-1 -3/-3/-1 -2/-2/-1 -1/-1/-1");
+                Func<ObjModel, string> corners = o => string.Join(" ", o.f.Select(f => string.Join(",", f.fv.Concat(f.fvt).Concat(f.fvn))));
+
+                Assert.Equal(corners(ReadObj(d.Write("meshes\\arm.obj", ArmObj))), corners(ReadObj(d.Write("meshes\\rel.obj", relative))));
+            }
+        }
+
         // ---- SubdivMesh.cs ----
 
         [Fact]
@@ -149,6 +164,38 @@ namespace Vzorkovac.Tests
                 Assert.Equal(98, twice.Count(l => l.StartsWith("v ")));
                 Assert.Equal(96, twice.Count(l => l.StartsWith("f ")));
                 Assert.DoesNotContain(twice, l => l.Contains("NaN"));
+            }
+        }
+
+        [Fact]
+        public void SavedUnderADecimalCommaCulture_SubdivAndObjWriteDecimalPoints()
+        {
+            CultureInfo old = CultureInfo.CurrentCulture;
+            try
+            {
+                using (var d = new EngineData())
+                {
+                    Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("sk-SK");
+                    var sm = new SubdivMesh();
+                    sm.fromFile(d.WriteCube("meshes\\cube.txt"));
+                    sm.SubDivide();
+                    sm.SaveAsObj(d.Resp + "meshes\\cube1.obj");
+                    ObjModel om = new ObjModel();
+                    om.fromFile(d.Write("meshes\\arm.obj", ArmObj), 0.5f);
+                    om.CreateMesh(d.Panel.device, true);
+                    om.toFile(d.Resp + "meshes\\arm2.obj");
+
+                    foreach (string f in new[] { "cube1.obj", "arm2.obj" })
+                    {
+                        string[] v = File.ReadAllLines(Path.Combine(d.Root, "meshes", f)).Where(l => l.StartsWith("v")).ToArray();
+                        Assert.Contains(v, l => l.Contains("."));
+                        Assert.DoesNotContain(v, l => l.Contains(","));
+                    }
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = old;
             }
         }
     }

@@ -25,14 +25,14 @@ namespace RalnoTia
         {
             String fn;
             // The terminating separator or line-break char is consumed and lost; at end of stream
-            // Read returns -1 and Convert.ToChar throws.
-            char rdc = Convert.ToChar(rfile.Read()); //cita o jeden znak viac ako je potrebne
+            // Read returns -1, which the cast makes '\uffff', and that ends the last token too.
+            char rdc = (char)rfile.Read(); //cita o jeden znak viac ako je potrebne
 
             fn = "";
-            while ((rdc != float_separator && rdc != '\r' && rdc != '\n'))
+            while ((rdc != float_separator && rdc != '\r' && rdc != '\n' && rdc != '\uffff'))
             {
                 fn += String.Format("{0}", rdc);
-                rdc = Convert.ToChar(rfile.Read());
+                rdc = (char)rfile.Read();
             }
 
             fn = fn.Replace('.', ',');
@@ -43,13 +43,13 @@ namespace RalnoTia
         public int ReadINumber(StreamReader rfile)
         {
             String fn;
-            char rdc = Convert.ToChar(rfile.Read()); //cita o jeden znak viac ako je potrebne
+            char rdc = (char)rfile.Read(); //cita o jeden znak viac ako je potrebne
 
             fn = "";
-            while ((rdc != int_separator && rdc != '\r' && rdc != '\n'))
+            while ((rdc != int_separator && rdc != '\r' && rdc != '\n' && rdc != '\uffff'))
             {
                 fn += String.Format("{0}", rdc);
-                rdc = Convert.ToChar(rfile.Read());
+                rdc = (char)rfile.Read();
             }
 
             // Replacing '.' with ',' lets int.Parse reject a fractional value instead of reading
@@ -62,13 +62,13 @@ namespace RalnoTia
         public String ReadString(StreamReader rfile)
         {
             String fn;
-            char rdc = Convert.ToChar(rfile.Read()); //cita o jeden znak viac ako je potrebne
+            char rdc = (char)rfile.Read(); //cita o jeden znak viac ako je potrebne
 
             fn = "";
-            while ((rdc != string_separator && rdc != '\r' && rdc != '\n'))
+            while ((rdc != string_separator && rdc != '\r' && rdc != '\n' && rdc != '\uffff'))
             {
                 fn += String.Format("{0}", rdc);
-                rdc = Convert.ToChar(rfile.Read());
+                rdc = (char)rfile.Read();
             }
 
             return fn;

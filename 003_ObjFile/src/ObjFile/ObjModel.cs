@@ -74,6 +74,7 @@ namespace ObjFile
             mat.Diffuse = Color.FromArgb(150, 150, 150);
             mat.Specular = Color.FromArgb(70, 70, 70);
             mat.SpecularSharpness = 3.0f;
+            using (rfile)
             while (!rfile.EndOfStream)
             {
                 s = rfile.ReadLine();
@@ -152,8 +153,8 @@ namespace ObjFile
                             fix = 0;
                         }
                         // Only four corners fit the fixed index arrays; any further corners are
-                        // ignored.
-                        if (count <= 4)
+                        // ignored, and so is what stands before the first corner.
+                        if (count > 0 && count <= 4)
                         {
                             if (is_num && (s[s_ind - 1] == '/' || s[s_ind - 1] == '\\'))
                                 fix++;
@@ -177,17 +178,17 @@ namespace ObjFile
                                 f[f.Count - 1].fvn[count - 1] = ReadINumber(s);
                                 s_ind--;
                             }
-                            // A negative first vertex index switches on sign flipping for the rest
-                            // of the file. After that all negative indices become positive, e.g.
-                            // -3 becomes 3, not an offset from the end of the list.
+                            // A negative first vertex index switches on relative indices for the
+                            // rest of the file. After that a negative index, as it is read, counts
+                            // back from the end of its list so far, e.g. -1 is the latest vertex.
                             if (count == 1 && f[f.Count - 1].fv[count - 1] < 0)
                                 index_collect = true;
-                            if (f[f.Count - 1].fv[count - 1] < 0 && index_collect)
-                                f[f.Count - 1].fv[count - 1] *= -1;
-                            if (f[f.Count - 1].fvt[count - 1] < 0 && index_collect)
-                                f[f.Count - 1].fvt[count - 1] *= -1;
-                            if (f[f.Count - 1].fvn[count - 1] < 0 && index_collect)
-                                f[f.Count - 1].fvn[count - 1] *= -1;
+                            if (is_num && fix == 0 && f[f.Count - 1].fv[count - 1] < 0 && index_collect)
+                                f[f.Count - 1].fv[count - 1] += v.Count + 1;
+                            if (is_num && fix == 1 && f[f.Count - 1].fvt[count - 1] < 0 && index_collect)
+                                f[f.Count - 1].fvt[count - 1] += vt.Count + 1;
+                            if (is_num && fix == 2 && f[f.Count - 1].fvn[count - 1] < 0 && index_collect)
+                                f[f.Count - 1].fvn[count - 1] += vn.Count + 1;
 
                         }
                         s_ind++;
@@ -282,7 +283,6 @@ namespace ObjFile
                     off_Z = ReadFNumber(s);
                 }
             }
-            rfile.Close();
             // Quads are split before any full vertices are built, so GetFullVertices and
             // CreateMesh only see faces with at most three corners.
             SplitFaces();
@@ -296,16 +296,16 @@ namespace ObjFile
         public void toFile(string fname)
         {
             StreamWriter wfile = new StreamWriter(fname);
-            // The default "{0}" formatting uses the current culture, so decimals may come out with
-            // either separator; the readers accept both.
+            // Coordinates are written with a decimal point whatever the current culture, as OBJ
+            // readers expect; the readers here accept both separators.
             for (int y = 0; y < ffv.Count; y++)
-                wfile.WriteLine(string.Format("v {0} {1} {2}", ffv[y].v.X, ffv[y].v.Y, ffv[y].v.Z));
+                wfile.WriteLine(string.Format(CultureInfo.InvariantCulture, "v {0} {1} {2}", ffv[y].v.X, ffv[y].v.Y, ffv[y].v.Z));
             wfile.WriteLine(string.Format("# {0}", ffv.Count));
             for (int y = 0; y < ffv.Count; y++)
-                wfile.WriteLine(string.Format("vt {0} {1} {2}", ffv[y].t.X, ffv[y].t.Y, ffv[y].t.Z));
+                wfile.WriteLine(string.Format(CultureInfo.InvariantCulture, "vt {0} {1} {2}", ffv[y].t.X, ffv[y].t.Y, ffv[y].t.Z));
             wfile.WriteLine(string.Format("# {0}", vt.Count));
             for (int y = 0; y < ffv.Count; y++)
-                wfile.WriteLine(string.Format("vn {0} {1} {2}", ffv[y].n.X, ffv[y].n.Y, ffv[y].n.Z));
+                wfile.WriteLine(string.Format(CultureInfo.InvariantCulture, "vn {0} {1} {2}", ffv[y].n.X, ffv[y].n.Y, ffv[y].n.Z));
             wfile.WriteLine(string.Format("# {0}", vn.Count));
             for (int y = 0; y < f.Count; y++)
             {

@@ -413,9 +413,10 @@ namespace ObjFile
             StreamWriter sw = new StreamWriter(fname);
             
             // OBJ indices start at 1, so face entries add 1; position, texture and normal share
-            // one index because each list has one entry per vertex.
+            // one index because each list has one entry per vertex. Coordinates are written with a
+            // decimal point whatever the current culture, as OBJ readers expect.
             for (int k = 0; k < we.vertex.Count; k++)
-                sw.WriteLine(String.Format("v {0} {1} {2}", we.vertex[k].v.X, we.vertex[k].v.Y, we.vertex[k].v.Z));
+                sw.WriteLine(String.Format(CultureInfo.InvariantCulture, "v {0} {1} {2}", we.vertex[k].v.X, we.vertex[k].v.Y, we.vertex[k].v.Z));
             sw.WriteLine(String.Format("# {0}", we.vertex.Count));
 
             for (int k = 0; k < we.vertex.Count; k++)
@@ -423,7 +424,7 @@ namespace ObjFile
             sw.WriteLine(String.Format("# {0}", we.vertex.Count));
             
             for (int k = 0; k < we.vertex.Count; k++)
-                sw.WriteLine(String.Format("vn {0} {1} {2}", we.vertex[k].n.X, we.vertex[k].n.Y, we.vertex[k].n.Z));
+                sw.WriteLine(String.Format(CultureInfo.InvariantCulture, "vn {0} {1} {2}", we.vertex[k].n.X, we.vertex[k].n.Y, we.vertex[k].n.Z));
             sw.WriteLine(String.Format("# {0}", we.vertex.Count));
             
 
@@ -454,9 +455,9 @@ namespace ObjFile
 
                 device.VertexFormat = CustomVertex.PositionColored.Format; // nova vertex struktura
                 device.SetStreamSource(0, lineList_VB, 0);
-                // DrawPrimitives takes a primitive count, and a line list needs only vertex count
-                // lines here.
-                device.DrawPrimitives(PrimitiveType.LineList, 0, we.vertex.Count * 2);
+                // DrawPrimitives takes a primitive count: one line for each vertex, two buffer
+                // entries each.
+                device.DrawPrimitives(PrimitiveType.LineList, 0, we.vertex.Count);
             }
         }
 

@@ -25,14 +25,14 @@ namespace RalnoTia
         public float ReadFNumber(StreamReader rfile)
         {
             string number;
-            // Read returns -1 at end of stream, and Convert.ToChar throws on -1, so a token must
-            // end with a separator or line break before the stream ends.
-            char ch = Convert.ToChar(rfile.Read());
+            // Read returns -1 at end of stream, which the cast makes '\uffff', so the end of the
+            // stream ends the last token as a separator or line break does.
+            char ch = (char)rfile.Read();
             number = "";
-            while (ch != float_separator && ch != '\r' && ch != '\n')
+            while (ch != float_separator && ch != '\r' && ch != '\n' && ch != '\uffff')
             {
                 number += string.Format("{0}", ch);
-                ch = Convert.ToChar(rfile.Read());
+                ch = (char)rfile.Read();
             }
 
             // Accepts both point and comma input, e.g. "3.25" becomes "3,25" and parses as 3.25.
@@ -43,12 +43,12 @@ namespace RalnoTia
         public int ReadINumber(StreamReader rfile)
         {
             string number;
-            char ch = Convert.ToChar(rfile.Read());
+            char ch = (char)rfile.Read();
             number = "";
-            while (ch != int_separator && ch != '\r' && ch != '\n')
+            while (ch != int_separator && ch != '\r' && ch != '\n' && ch != '\uffff')
             {
                 number += string.Format("{0}", ch);
-                ch = Convert.ToChar(rfile.Read());
+                ch = (char)rfile.Read();
             }
 
             // An integer token with a point, such as "1.000", reaches int.Parse as "1,000", and
@@ -60,12 +60,12 @@ namespace RalnoTia
         public string ReadString(StreamReader rfile)
         {
             string ret;
-            char ch = Convert.ToChar(rfile.Read());
+            char ch = (char)rfile.Read();
             ret = "";
-            while (ch != string_separator && ch != '\r' && ch != '\n')
+            while (ch != string_separator && ch != '\r' && ch != '\n' && ch != '\uffff')
             {
                 ret += string.Format("{0}", ch);
-                ch = Convert.ToChar(rfile.Read());
+                ch = (char)rfile.Read();
             }
 
             return ret;
