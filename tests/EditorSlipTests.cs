@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Vzorkovac.Tests
 {
-    /// <summary>The editor's mended slips (issues 7 and 11), each through Form1's own handler.</summary>
+    /// <summary>The editor's mended slips (issues 7, 11 and 18), each through Form1's own handler.</summary>
     public class EditorSlipTests
     {
         /// <summary>
@@ -44,11 +44,7 @@ namespace Vzorkovac.Tests
                 Open(ed, 2, false, "root", "arm");
                 // Line ends as SaveScene writes them.
                 File.WriteAllText(Path.Combine(ed.Work, "scenes", "restore_last.txt"), "0\r\n1\r\n" + ed.Resp + "models\\man.vel\r\n1\r\n");
-                var err = Record.Exception(() => ed.Click("button170_Click"));
-                // A throw leaves the scene file open (LoadScene reads it without using); it is
-                // freed here, or closing the editor, which writes it, would hide the throw.
-                if (err != null) { GC.Collect(); GC.WaitForPendingFinalizers(); }
-                Assert.Null(err);
+                ed.Click("button170_Click");
                 Assert.Single(ed.Get<DirXPanel>("dirXPanel1").dxmod);
                 Assert.Equal(1, ed.Form.Act_Mod.act_ms);
             }
@@ -217,6 +213,64 @@ namespace Vzorkovac.Tests
                     s.Load(Path.Combine(ed.Data.Root, "anims", spot + ".spt"));
                     Assert.Equal(1, s.actor[0].anim.aset[0].event_pg[0].stick_type);
                 }
+            }
+        }
+
+        [Fact]
+        public void ModelList_Buttons36And129_WithNoModelChosen()
+        {
+            using (var ed = new EditorData())
+            {
+                ed.Click("button36_Click"); // next model, none opened yet
+                ed.Click("button129_Click"); // guess sound types
+                Open(ed, 1, false, "root", "arm");
+                ed.Get<CheckBox>("checkBox24").Checked = false; // no actor animated
+                ed.Get<ListBox>("listBox17").SelectedIndex = -1;
+                Spot2Actor actor = ed.Get<Spot2Info>("spot2").actor[0];
+                bool freed = false;
+                // Ends a loop that would not end by itself, so the test fails instead of hanging.
+                using (new System.Threading.Timer(o => { freed = true; actor.anim_active = true; }, null, 5000, -1))
+                    ed.Click("button36_Click");
+                Assert.False(freed);
+                Assert.Equal(0, ed.Get<ListBox>("listBox17").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void JointActivity_Button65_JointMissingInASpotsAnimation()
+        {
+            using (var ed = new EditorData())
+            {
+                Open(ed, 1, false, "root", "arm");
+                ed.Get<TextBox>("textBox14").Text = "a";
+                ed.Click("button88_Click");
+                Open(ed, 1, false, "root", "arm", "hand"); // the model gains a joint
+                ed.Call("LoadSpot", ed.Resp + "anims\\a.spt");
+                ed.Get<TabControl>("tabControl1").SelectedIndex = 4; // lists the joints in listBox6
+                ListBox joints = ed.Get<ListBox>("listBox6");
+                Assert.Equal("0 hand", (string)joints.Items[2]);
+                joints.SelectedIndex = 2;
+                ed.Click("button65_Click");
+                joints.SelectedIndex = 1;
+                ed.Click("button65_Click");
+                Assert.Equal(new[] { "1 root", "0 arm", "0 hand" }, joints.Items.Cast<string>().ToArray());
+            }
+        }
+
+        [Fact]
+        public void MakePhases_Button121_Twice_OnePhasePerSet()
+        {
+            using (var ed = new EditorData())
+            {
+                Animation an = Open(ed, 1, false, "root", "arm").anim;
+                an.AddSet("to_walk", -1);
+                an.AddSet("walk", -1);
+                ed.Click("button121_Click");
+                ed.Click("button121_Click");
+                Assert.Equal(new[] { "p0 set1", "p1 to_walk", "p2 walk" }, an.phase.Select(p => p.name).ToArray());
+                Assert.Equal(new[] { 0, 100, 0 }, an.phase[1].start_sprob.ToArray());
+                Assert.Equal(2, an.phase[1].next_phase[1]);
+                Assert.Equal(4, ed.Get<ComboBox>("comboBox6").Items.Count);
             }
         }
     }

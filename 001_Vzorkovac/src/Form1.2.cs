@@ -114,10 +114,11 @@ public partial class Form1 : Form {
         // Values are written only when numericUpDown63 is above zero, and only for key points that
         // have an entry at index numericUpDown66.
         if (numericUpDown63.Value > 0) {
+            using (Font font = new Font("Arial", 8, FontStyle.Regular))
             for (int i = 0; i < Act_Anim.Act_Aset.apoint.Count; i++)
                 if (numericUpDown66.Value < Act_Anim.Act_Aset.apoint[i].add_value.Count)
                     g.DrawString(Act_Anim.Act_Aset.apoint[i].add_value[(int)numericUpDown66.Value].ToString(),
-                        new Font("Arial", 8, FontStyle.Regular), Brushes.Black, (float)Act_Anim.Act_Aset.apoint[i].frame / 1000 * (pictureBox1.Width - 20), 15);
+                        font, Brushes.Black, (float)Act_Anim.Act_Aset.apoint[i].frame / 1000 * (pictureBox1.Width - 20), 15);
         }
 
 
@@ -132,7 +133,7 @@ public partial class Form1 : Form {
         dirXPanel1.disable_camera = true;
         fname = "";
 
-        // Does nothing at all when no model is active, and then camera input stays disabled.
+        // Does nothing but re-enable camera input when no model is active.
         if (dirXPanel1.am != -1) {
             int k = -1;
             // Picks the last list_mod entry whose full path lies within the model's file name, so
@@ -173,10 +174,8 @@ public partial class Form1 : Form {
                 InitModel();
                 Act_Mod.anim.act_phase = -1;
             }//if
-
-            dirXPanel1.disable_camera = false;
-
         }
+        dirXPanel1.disable_camera = false;
     }//button4_Click
 
     private void button8_Click(object sender, EventArgs e) {
@@ -373,6 +372,7 @@ public partial class Form1 : Form {
 
     private void listBox2_SelectedIndexChanged(object sender, EventArgs e) {
         int lsel = listBox2.SelectedIndex;
+        if (lsel == -1) return;
         num_enabled = false;
         numericUpDown13.Value = (decimal)Act_Mod.marker[lsel].X;
         numericUpDown14.Value = (decimal)Act_Mod.marker[lsel].Y;
@@ -685,11 +685,11 @@ public partial class Form1 : Form {
 
     private void button31_Click(object sender, EventArgs e) {
         string copn = Act_Anim.Act_Aset.name + "(b)";
-        // Every digit in the name is raised by one character code, so "walk1" becomes "walk2",
-        // while a '9' becomes ':'.
+        // Every number in the name is raised by one, so "walk1" becomes "walk2" and "walk9"
+        // becomes "walk10"; a leading zero is kept.
         if (Act_Anim.Act_Aset.name.Any(char.IsDigit)) {
             copn = Act_Anim.Act_Aset.name;
-            for (int i = 0; i < copn.Length; i++) if (char.IsDigit(copn[i])) copn = copn.Substring(0, i) + (char)((copn[i] + 1)) + copn.Substring(i + 1, copn.Length - i - 1);
+            copn = System.Text.RegularExpressions.Regex.Replace(copn, @"\d+", m => (long.Parse(m.Value) + 1).ToString().PadLeft(m.Value.Length, '0'));
         }//if
         // A "to_" prefix or substring is removed, which overrides the "(b)" or digit naming.
         if (Act_Anim.Act_Aset.name.Contains("to_")) copn = Act_Anim.Act_Aset.name.Replace("to_", "");

@@ -275,40 +275,47 @@ namespace Vzorkovac
             int ms;
             string line;
             StreamReader sr = new StreamReader(curr_dir + "\\scenes\\" + fname + ".txt");
-            // The ReadLine after the number moves the reader past the rest of that line, so the
-            // next read starts on a new line.
-            x = sc.ReadINumber(sr);
-            sr.ReadLine();
-            if (x == 0)
+            // The file is closed in finally, also when a model fails to open.
+            try
             {
-                val = sc.ReadINumber(sr);
-                line = sr.ReadLine();
-                // Existing models are released before the scene's models are opened, so the scene
-                // replaces the current ones rather than adding to them.
-                if (dirXPanel1.dxmod.Count > 0) ReleaseMods();
-                adir.Clear();
-                for (int i = 0; i < val; i++)
+                // The ReadLine after the number moves the reader past the rest of that line, so the
+                // next read starts on a new line.
+                x = sc.ReadINumber(sr);
+                sr.ReadLine();
+                if (x == 0)
                 {
+                    val = sc.ReadINumber(sr);
                     line = sr.ReadLine();
-                    OpenModel(line);
-                    // Each newly opened model becomes the active one, so Act_Mod below refers to
-                    // it.
-                    dirXPanel1.am = dirXPanel1.dxmod.Count - 1;
-                    line = sr.ReadLine();
-                    // A mesh set line that does not parse leaves the model on its default mesh
-                    // set.
-                    if (int.TryParse(line, System.Globalization.NumberStyles.Any, culture, out ms))
+                    // Existing models are released before the scene's models are opened, so the
+                    // scene replaces the current ones rather than adding to them.
+                    if (dirXPanel1.dxmod.Count > 0) ReleaseMods();
+                    adir.Clear();
+                    for (int i = 0; i < val; i++)
                     {
-                        Act_Mod.InitMeshSet(ms);
+                        line = sr.ReadLine();
+                        OpenModel(line);
+                        // Each newly opened model becomes the active one, so Act_Mod below refers
+                        // to it.
+                        dirXPanel1.am = dirXPanel1.dxmod.Count - 1;
+                        line = sr.ReadLine();
+                        // A mesh set line that does not parse leaves the model on its default mesh
+                        // set.
+                        if (int.TryParse(line, System.Globalization.NumberStyles.Any, culture, out ms))
+                        {
+                            Act_Mod.InitMeshSet(ms);
+                        }
                     }
                 }
+                if (x == 1)
+                {
+                    line = sr.ReadLine();
+                    LoadSpot(line);
+                }
             }
-            if (x == 1)
+            finally
             {
-                line = sr.ReadLine();
-                LoadSpot(line);
+                sr.Close();
             }
-            sr.Close();
         }
 
         //PG efekty
@@ -663,15 +670,16 @@ namespace Vzorkovac
                     // check it.
                     i--;
                 }
-            // A selected inner key that was removed leaves no selection.
-            if (selected > 1) selected = -1;
+            // A selected inner key that was removed leaves no selection; a kept one is now key 2.
+            if (all && selected > 1) selected = -1;
             APointsRedraw();
         }
 
         private void button36_Click(object sender, EventArgs e)
         {//NEXT MOD
             int ind = listBox17.SelectedIndex;
-            int stored = ind;
+            // With no model chosen the search starts at the first and stops at the last.
+            int stored = ind == -1 ? dirXPanel1.dxmod.Count - 1 : ind;
             ind++;
             if (ind >= dirXPanel1.dxmod.Count) ind = 0;
 
@@ -681,7 +689,7 @@ namespace Vzorkovac
                     ind++;
                     if (ind >= dirXPanel1.dxmod.Count) ind = 0;
                 }
-            listBox17.SelectedIndex = ind;
+            if (ind < listBox17.Items.Count) listBox17.SelectedIndex = ind;
         }
 
         private void checkBox6_CheckedChanged(object sender, EventArgs e)
@@ -801,7 +809,8 @@ namespace Vzorkovac
         private void button65_Click(object sender, EventArgs e)
         {//STOP SELECT JOINT ROT
             int a, b = listBox6.SelectedIndex;
-            if (b != -1)
+            // A joint beyond the active array has no flag to switch; the list shows it as 0.
+            if (b != -1 && b < Act_Anim.actual.active.Length)
             {
                 Act_Anim.actual.active[b] = !Act_Anim.actual.active[b];
                 a = 0;

@@ -156,7 +156,7 @@ namespace Vzorkovac
         }
 
         /// <summary>
-        /// Builds the name for a copy of the current animation set: each digit goes up by one,
+        /// Builds the name for a copy of the current animation set: each number goes up by one,
         /// "to_" is removed or added, and slow, fast, hard and org move on along the chain
         /// slow→fast→org→after. When nothing applies, "2" is appended.
         /// </summary>
@@ -167,24 +167,20 @@ namespace Vzorkovac
 
             string x = Act_Anim.Act_Aset.name;
 
-            // Raises every digit by one, so "walk1" becomes "walk2". A '9' turns into ':' because
-            // this is a character shift, not a numeric increment.
+            // Raises every number by one, so "walk1" becomes "walk2" and "walk9" becomes "walk10";
+            // a leading zero is kept, so "walk07" becomes "walk08".
             if (Act_Anim.Act_Aset.name.Any(char.IsDigit))
             {
                 x = Act_Anim.Act_Aset.name;
-                for (int i = 0; i < x.Length; i++)
-                {
-                    if (char.IsDigit(x[i]))
-                        x = x.Substring(0, i) + ((char)(x[i] + 1)) + x.Substring(i + 1);
-                }
+                x = System.Text.RegularExpressions.Regex.Replace(x, @"\d+", m => (long.Parse(m.Value) + 1).ToString().PadLeft(m.Value.Length, '0'));
                 next = false;
             }
             // Toggles the "to_" prefix: a set containing "to_" loses it, a "chat" set without it
-            // gains it. The "to_" test uses the original name, while the prefix is added to x,
-            // which may already have its digits changed.
+            // gains it. The "to_" test uses the original name, while the prefix is removed from or
+            // added to x, which may already have its digits changed.
             if ((Act_Anim.Act_Aset.name.Contains("to_")))
             {
-                x = Act_Anim.Act_Aset.name.Replace("to_", "");
+                x = x.Replace("to_", "");
                 next = false;
             }
             else if ((Act_Anim.Act_Aset.name.Contains("chat")) && (!Act_Anim.Act_Aset.name.Contains("to_")))
@@ -457,16 +453,16 @@ namespace Vzorkovac
         }
 
         /// <summary>
-        /// Makes one phase for each animation set. A "to_" set is a transition that always
-        /// continues into the next set, i+1, so sets must be ordered with a transition just before
-        /// its target. Other sets only start themselves.
+        /// Makes one phase for each animation set, in place of any phases there were. A "to_" set
+        /// is a transition that always continues into the next set, i+1, so sets must be ordered
+        /// with a transition just before its target. Other sets only start themselves.
         /// </summary>
         private void button121_Click(object sender, EventArgs e)
         {
+            // The list is emptied first, so phase i is the one made for set i.
+            Act_Anim.phase.Clear();
             for (int i = 0; i < Act_Anim.aset.Count; i++)
             {
-                // Phases are appended, so this assumes phase is empty; otherwise phase[i] refers
-                // to older entries, not the ones just added.
                 Act_Anim.phase.Add(new RalnoTia.AnimPhase(Act_Anim.aset.Count));
                 Act_Anim.phase[i].inc_step = 0;
                 Act_Anim.phase[i].end_prob_inc = 0;
@@ -632,6 +628,7 @@ namespace Vzorkovac
         {
             string nazev = "";
             int typ = 0;
+            if (listBox17.SelectedIndex == -1) return;
             label38.ForeColor = Color.Black;
             for (int i = 0; i < Act_Anim.aset.Count; i++)
             {

@@ -315,8 +315,6 @@ namespace Vzorkovac {
 
             tabControl1.SelectedIndex = 0;
 
-            last_spots.Clear();
-
             for ( int i = 0; i < list_mod.Count; i++ ) {
 
                 list_mod[i] = list_mod[i].Replace( Resp_dir, "" );
