@@ -8,7 +8,8 @@
 // GetBackBuffer and SurfaceLoader.Save write a blank image of the panel's size, filled with the
 // last Clear colour. Manager reports every format as supported.
 // What it does not do: it renders nothing. Clear, BeginScene, EndScene, Present, DrawSubset,
-// DrawPrimitives, SetTexture and SetStreamSource have no effect; textures are not decoded;
+// DrawPrimitives, SetTexture and SetStreamSource have no effect, except that DrawSubset refuses a
+// mesh whose vertex buffer is still locked; textures are not decoded;
 // Mesh.Sphere and Mesh.Box have the right vertex and face counts but no geometry; the device is
 // never lost, so DeviceLost is never raised and DeviceReset is raised only by Reset. Lock and
 // SetData only support offset 0. Enum values are this stand-in's own, not Direct3D's.
@@ -298,8 +299,8 @@ namespace Microsoft.DirectX.Direct3D
     // ---- Buffers and meshes ----
 
     /// <summary>
-    /// A vertex buffer holding one boxed vertex per slot. Dispose leaves the data alone, so a
-    /// handle taken from Mesh.VertexBuffer can be disposed without harming the mesh.
+    /// A vertex buffer holding one boxed vertex per slot. Dispose leaves the data and the lock
+    /// alone, so a handle taken from Mesh.VertexBuffer can be disposed without harming the mesh.
     /// </summary>
     public class VertexBuffer : IDisposable
     {
@@ -322,12 +323,16 @@ namespace Microsoft.DirectX.Direct3D
         public GraphicsStream Lock(int offsetToLock, int sizeToLock, LockFlags flags)
         {
             RequireZeroOffset(offsetToLock);
+            Locked = true;
             return new GraphicsStream(vertices);
         }
 
         public void Unlock()
         {
+            Locked = false;
         }
+
+        internal bool Locked { get; private set; }
 
         /// <summary>
         /// Copies data (an array of vertices, or one vertex) into the buffer from slot 0.
@@ -427,8 +432,16 @@ namespace Microsoft.DirectX.Direct3D
             return new AttributeRange[0];
         }
 
+        /// <summary>
+        /// Draws nothing; throws while the vertex buffer is locked, as Direct3D does not draw from a
+        /// locked buffer.
+        /// </summary>
         public void DrawSubset(int attributeID)
         {
+            if (vertexBuffer.Locked)
+            {
+                throw new InvalidOperationException("The mesh's vertex buffer is locked.");
+            }
         }
 
         public void Dispose()

@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Microsoft.DirectX;
 using Microsoft.DirectX.AudioVideoPlayback;
 using ObjFile;
@@ -85,6 +87,81 @@ namespace Vzorkovac.Tests
                 Near(new Vector3(4, 0, 0), m.jo[1].trans);
                 Near(new Vector3(0, 0, 2), m.jo[0].trans);
                 Near(vertex * 4, m.dm[0].om.ffv[3].v);
+            }
+        }
+
+        [Fact]
+        public void ModdedExport_MirrorOfGroupMemberWithNoChoice_KeepsBoth()
+        {
+            using (var d = new EngineData())
+            {
+                DirXModel m = d.OpenModel();
+                m.dm[0].subst_group = 0; // in a substitution group, no member chosen yet
+                DirXMesh mirror = new DirXMesh { name = "arm2", type = 1, source_mesh1 = 0 };
+                mirror.mast_joint.Add(0);
+                mirror.fix_group.Add(0);
+                m.dm.Add(mirror);
+                m.ms[0].AddMesh();
+                string f = m.fname.Replace(".vel", "_01.vel");
+                m.ModdedtoFile(f);
+
+                d.Panel.AddMod(d.Resp, f, 1);
+                DirXModel back = d.Panel.dxmod[d.Panel.am];
+                Assert.Equal(new[] { "arm", "arm2" }, back.dm.Select(x => x.name));
+                Assert.Equal(0, back.dm[1].source_mesh1);
+                // Modifier 0 mirrors along Y.
+                Assert.Equal(back.dm[0].om.ffv.Select(x => new Vector3(x.v.X, -x.v.Y, x.v.Z)), back.dm[1].om.ffv.Select(x => x.v));
+            }
+        }
+
+        // ---- DirXMesh.cs ----
+
+        [Fact]
+        public void RotateJoint_DeformedMesh_DrawsAndDeformsAgain()
+        {
+            using (var d = new EngineData())
+            {
+                DirXModel m = d.OpenModel();
+                m.RotateJoint(0, new Vector3(0, 0, 0.5f));
+                d.Panel.Render();
+                m.RotateJoint(0, new Vector3(0, 0, 1f));
+                d.Panel.Render();
+
+                // The weighted vertex at (2, 0, 0) turns by -1 about Z.
+                int k = m.dm[0].verts.FindIndex(v => v.v.Position == new Vector3(2, 0, 0));
+                Near(new Vector3(2 * (float)System.Math.Cos(1), -2 * (float)System.Math.Sin(1), 0), m.dm[0].verts2[k].v.Position);
+            }
+        }
+
+        [Fact]
+        public void Camera_PanOnPlaneAtLevelView_MovesTarget()
+        {
+            using (var d = new EngineData())
+            {
+                Camera c = d.Panel.camera; // starts level: AngleY 0, at (25, 0, 0) looking at the origin
+                c.MoveTargetOnPlane(50, 30);
+
+                Near(new Vector3(0, -0.5f, -0.3f), c.target);
+                Near(new Vector3(25, -0.5f, -0.3f), c.position);
+            }
+        }
+
+        // ---- DirXPanel.cs ----
+
+        [Fact]
+        public void Marker_ClickedOnLevelCameraMiddleRow_IsNotPlaced()
+        {
+            using (var d = new EngineData())
+            {
+                d.OpenModel();
+                d.Panel.Size = new Size(400, 300);
+                d.Panel.Render();
+                d.Panel.place_merk = true;
+                MethodInfo down = typeof(DirXPanel).GetMethod("DirXPanel_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                down.Invoke(d.Panel, new object[] { d.Panel, new MouseEventArgs(MouseButtons.Left, 1, 200, 150, 0) });
+
+                // The level camera's middle row runs parallel to the grid and never meets it.
+                Assert.Empty(d.Panel.temp_merk);
             }
         }
 

@@ -184,7 +184,8 @@ namespace RalnoTia
 		{
 			
 			// Two vertices per line: the vertex and a point 0.1 along its normal. An empty verts2
-			// gives a zero-size buffer.
+			// gives a zero-size buffer. The buffer of the previous call is released first.
+			if(normalsList!=null)normalsList.Dispose();
 			normalsList = new VertexBuffer(typeof(CustomVertex.PositionColored), verts2.Count*2,device, Usage.Dynamic | Usage.WriteOnly, CustomVertex.PositionColored.Format, Pool.Default);
 			
 			CustomVertex.PositionColored[] f=new CustomVertex.PositionColored[verts2.Count*2];
@@ -335,6 +336,7 @@ namespace RalnoTia
 
 
 				}
+				vb.Unlock();
 
 		}
 			finally
@@ -712,6 +714,8 @@ namespace RalnoTia
 			perp1.Y=-1f;
 			perp1.X=0;
 			perp1.Z=(pl.W-pl.X*perp1.X-pl.Y*perp1.Y)/pl.Z;
+			// A level view (no Z in camdir) has no such point; the plane's vertical is taken instead.
+			if(pl.Z==0)perp1=new Vector3(0,0,-1);
 
 			// normalizuj
 

@@ -292,6 +292,7 @@ namespace RalnoTia
                         stream.Write(td[i].fname);
                         stream.Write(bitmap.Width);
                         stream.Write(bitmap.Height);
+                        bitmap.Dispose();
                         stream.Write(td[i].tsub_group);
                         stream.Write(0);
                         stream.Write(0);
@@ -468,6 +469,7 @@ namespace RalnoTia
                             stream.Write(td[i].fname);
                             stream.Write(bitmap.Width);
                             stream.Write(bitmap.Height);
+                            bitmap.Dispose();
                             stream.Write(td[i].tsub_group);
                             stream.Write(0);
                             stream.Write(0);
@@ -511,7 +513,9 @@ namespace RalnoTia
                             dm[dm[i].source_mesh1].pom = -1;
                             dm[dm[i].source_mesh2].pom = -1;
                         }
-                        if ((dm[i].subst_group != -1) && (dm[i].subs_mesh != i))
+                        // A group with no choice made yet (subs_mesh -1) is shown whole, so it is
+                        // kept whole.
+                        if ((dm[i].subst_group != -1) && (dm[i].subs_mesh != -1) && (dm[i].subs_mesh != i))
                             dm[i].pom = -1;
                     }
                     j = 0;
@@ -539,7 +543,7 @@ namespace RalnoTia
                                 // The mirror source is redirected to the chosen member of its
                                 // substitution group, matching the source that UnpackMeshes
                                 // actually mirrored.
-                                if ((dm[dm[i].source_mesh1].subst_group == -1) || (dm[dm[i].source_mesh1].subs_mesh == i))
+                                if ((dm[dm[i].source_mesh1].subst_group == -1) || (dm[dm[i].source_mesh1].subs_mesh == -1))
                                     stream.Write(dm[dm[i].source_mesh1].pom);
                                 else
                                     stream.Write(dm[dm[dm[i].source_mesh1].subs_mesh].pom);

@@ -501,13 +501,13 @@ namespace RalnoTia
 
       if (new_view != top_view)
       {
-        if (new_view == -1)
+        if (top_view != -1 && top_view < dxmod.Count)
         {
-          // Meshes hung on joint 2 are shown again when leaving the joint view and hidden when
-          // entering it. Tick hides dm[2] as well.
-          for (int i = 0; i < dxmod[am].dm.Count; i++)
-            if (dxmod[am].dm[i].mast_joint[0] == 2)
-              dxmod[am].dm[i].visible = true;
+          // Meshes hung on joint 2 are shown again on the model that leaves the joint view and
+          // hidden on the one entering it. Tick hides dm[2] as well.
+          for (int i = 0; i < dxmod[top_view].dm.Count; i++)
+            if (dxmod[top_view].dm[i].mast_joint[0] == 2)
+              dxmod[top_view].dm[i].visible = true;
         }
         if (new_view != -1)
         {
@@ -556,6 +556,10 @@ namespace RalnoTia
       D = grid_Z;
       // The plane is z + grid_Z = 0, that is z = -grid_Z, the same height DrawGrid moves the grid
       // to. Example: grid_Z = 0, T1.Z = 5, T2.Z = -1 gives t = 5, so the hit point has z = 0.
+      // A ray parallel to the plane (the middle row of a level camera) never meets it, so no
+      // marker is placed.
+      if (A * T2.X + B * T2.Y + C * T2.Z == 0)
+        return;
       t = -(A * T1.X + B * T1.Y + C * T1.Z + D) / (A * T2.X + B * T2.Y + C * T2.Z);
       // New markers go to temp_merk only, not to the active model's marker list.
       temp_merk.Add(new Vector3(T1.X + t * T2.X, T1.Y + t * T2.Y, T1.Z + t * T2.Z));
@@ -638,9 +642,9 @@ namespace RalnoTia
 
             delta1 = delta2 * camera.DistanceFactor - delta1 * camera.DistanceFactor;
 
-            // The pan is scaled by the distance and by 8 - distance / 10, so a far camera pans
-            // further per pixel.
-            camera.SetTarget(camera.target + delta1 * (float)(8.0f - camera.DistanceFactor / 10.0f));
+            // The pan is scaled by the distance and by 8 - distance / 10, kept at 1 or more so a
+            // camera past distance 70 still pans with the drag.
+            camera.SetTarget(camera.target + delta1 * (float)Math.Max(1.0f, 8.0f - camera.DistanceFactor / 10.0f));
 
             SetCameraPosition();
           }
@@ -723,8 +727,11 @@ namespace RalnoTia
     /// \brief Obsługa resetu urządzenia.
     private void OnDeviceReset(object sender, EventArgs e)
     {
-      // A reset drops render states and lights, so they are set up again here.
+      // A reset drops render states and lights, so they are set up again here, and empties the
+      // default-pool grid buffer, so the grid is built again.
       InitDevice();
+      if (grid_VB != null)
+        InitGrid(grid_Z);
       Render();
     }
     //----------------------------
