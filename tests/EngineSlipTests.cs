@@ -91,11 +91,17 @@ namespace Vzorkovac.Tests
         }
 
         [Fact]
-        public void ModdedExport_MirrorOfGroupMemberWithNoChoice_KeepsBoth()
+        public void ModdedExport_GroupsWithNoChoice_KeepMeshMirrorAndTextures()
         {
             using (var d = new EngineData())
             {
                 DirXModel m = d.OpenModel();
+                foreach (string n in new[] { "a.png", "b.png" })
+                {
+                    using (var b = new Bitmap(4, 4)) b.Save(Path.Combine(d.Root, "textures", n));
+                    m.td.Add(new TextureData(n) { tsub_group = 0 }); // a texture group, no choice yet
+                }
+                m.ms[0].tex_ind[0] = 1;
                 m.dm[0].subst_group = 0; // in a substitution group, no member chosen yet
                 DirXMesh mirror = new DirXMesh { name = "arm2", type = 1, source_mesh1 = 0 };
                 mirror.mast_joint.Add(0);
@@ -109,6 +115,8 @@ namespace Vzorkovac.Tests
                 DirXModel back = d.Panel.dxmod[d.Panel.am];
                 Assert.Equal(new[] { "arm", "arm2" }, back.dm.Select(x => x.name));
                 Assert.Equal(0, back.dm[1].source_mesh1);
+                Assert.Equal(new[] { "a.png", "b.png" }, back.td.Select(x => x.fname));
+                Assert.Equal(1, back.ms[0].tex_ind[0]);
                 // Modifier 0 mirrors along Y.
                 Assert.Equal(back.dm[0].om.ffv.Select(x => new Vector3(x.v.X, -x.v.Y, x.v.Z)), back.dm[1].om.ffv.Select(x => x.v));
             }

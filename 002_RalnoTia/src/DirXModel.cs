@@ -448,11 +448,12 @@ namespace RalnoTia
                         i++;
                     }
 
-                    // A texture is kept if it belongs to no substitution group, or if it is the
-                    // member currently chosen for its group (subst points to itself).
+                    // A texture is kept if it belongs to no substitution group, if its group has
+                    // no choice made yet (subst -1), or if it is the member currently chosen for
+                    // its group (subst points to itself).
                     j = 0;
                     for (i = 0; i < td.Count; i++)
-                        if ((td[i].tsub_group == -1) || (td[i].subst == i))
+                        if ((td[i].tsub_group == -1) || (td[i].subst == -1) || (td[i].subst == i))
                             j++;
                     stream.Write(j);
                     td_map.Clear();
@@ -463,7 +464,7 @@ namespace RalnoTia
                         // Dropped textures keep their old index here, so only kept textures are
                         // remapped correctly.
                         td_map.Add(i);
-                        if ((td[i].tsub_group == -1) || (td[i].subst == i))
+                        if ((td[i].tsub_group == -1) || (td[i].subst == -1) || (td[i].subst == i))
                         {
                             bitmap = new System.Drawing.Bitmap(Path.GetFullPath(rdir + "\\textures\\" + td[i].fname));
                             stream.Write(td[i].fname);
