@@ -292,6 +292,7 @@ namespace RalnoTia
                         stream.Write(td[i].fname);
                         stream.Write(bitmap.Width);
                         stream.Write(bitmap.Height);
+                        bitmap.Dispose();
                         stream.Write(td[i].tsub_group);
                         stream.Write(0);
                         stream.Write(0);
@@ -447,11 +448,12 @@ namespace RalnoTia
                         i++;
                     }
 
-                    // A texture is kept if it belongs to no substitution group, or if it is the
-                    // member currently chosen for its group (subst points to itself).
+                    // A texture is kept if it belongs to no substitution group, if its group has
+                    // no choice made yet (subst -1), or if it is the member currently chosen for
+                    // its group (subst points to itself).
                     j = 0;
                     for (i = 0; i < td.Count; i++)
-                        if ((td[i].tsub_group == -1) || (td[i].subst == i))
+                        if ((td[i].tsub_group == -1) || (td[i].subst == -1) || (td[i].subst == i))
                             j++;
                     stream.Write(j);
                     td_map.Clear();
@@ -462,12 +464,13 @@ namespace RalnoTia
                         // Dropped textures keep their old index here, so only kept textures are
                         // remapped correctly.
                         td_map.Add(i);
-                        if ((td[i].tsub_group == -1) || (td[i].subst == i))
+                        if ((td[i].tsub_group == -1) || (td[i].subst == -1) || (td[i].subst == i))
                         {
                             bitmap = new System.Drawing.Bitmap(Path.GetFullPath(rdir + "\\textures\\" + td[i].fname));
                             stream.Write(td[i].fname);
                             stream.Write(bitmap.Width);
                             stream.Write(bitmap.Height);
+                            bitmap.Dispose();
                             stream.Write(td[i].tsub_group);
                             stream.Write(0);
                             stream.Write(0);
@@ -511,7 +514,9 @@ namespace RalnoTia
                             dm[dm[i].source_mesh1].pom = -1;
                             dm[dm[i].source_mesh2].pom = -1;
                         }
-                        if ((dm[i].subst_group != -1) && (dm[i].subs_mesh != i))
+                        // A group with no choice made yet (subs_mesh -1) is shown whole, so it is
+                        // kept whole.
+                        if ((dm[i].subst_group != -1) && (dm[i].subs_mesh != -1) && (dm[i].subs_mesh != i))
                             dm[i].pom = -1;
                     }
                     j = 0;
@@ -539,7 +544,7 @@ namespace RalnoTia
                                 // The mirror source is redirected to the chosen member of its
                                 // substitution group, matching the source that UnpackMeshes
                                 // actually mirrored.
-                                if ((dm[dm[i].source_mesh1].subst_group == -1) || (dm[dm[i].source_mesh1].subs_mesh == i))
+                                if ((dm[dm[i].source_mesh1].subst_group == -1) || (dm[dm[i].source_mesh1].subs_mesh == -1))
                                     stream.Write(dm[dm[i].source_mesh1].pom);
                                 else
                                     stream.Write(dm[dm[dm[i].source_mesh1].subs_mesh].pom);
