@@ -69,8 +69,6 @@ namespace RalnoTia
             string fn = resp_dir+"sound" + fname;
             if (fname != "" && File.Exists(fn))
             {
-                if (single_sound != null && !single_sound.Disposed)
-                    single_sound.Dispose();
                 single_sound = new Audio(fn, false);
                 // Volume is in hundredths of a decibel, 0 being full: master 100 gives 0, master
                 // 50 gives -5000.
