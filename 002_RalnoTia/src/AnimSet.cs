@@ -594,13 +594,17 @@ namespace RalnoTia
 
 		/// <summary>
 		/// Only actor file names and shot data cross over; the per-actor Animation and jot data are
-		/// dropped.
+		/// dropped, so each actor gets an empty animation name.
 		/// </summary>
 		public void CopyFromSpot2(Spot2Info sp1)
 		{
 			actor.Clear();
+			anim.Clear();
 			for (int i = 0; i < sp1.actor.Count; i++)
+			{
 				actor.Add(sp1.actor[i].file);
+				anim.Add("");
+			}
 
 			sd.Clear();
 			for (int i = 0; i < sp1.sd.Count; i++)
