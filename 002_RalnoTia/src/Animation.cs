@@ -813,7 +813,8 @@ namespace RalnoTia
         }
         /// <summary>
         /// Appends the sets of another format-1 file, fitted to this joint count. The merged file's
-        /// phases are not brought over, and existing phases get no entries for the new sets.
+        /// phases are not brought over; existing phases get a zero probability and no next phase
+        /// for each new set, as in AddSet.
         /// </summary>
         public void MergeAnim(string fname)
         {
@@ -822,6 +823,11 @@ namespace RalnoTia
             for (int a = 0; a < m1.aset.Count; a++)
             {
                 aset.Add(new AnimSet(this.joint_nmr,-1));
+                for (int b = 0; b < this.phase.Count; b++)
+                {
+                    this.phase[b].start_sprob.Add(0);
+                    this.phase[b].next_phase.Add(-1);
+                }
                 aset[aset.Count - 1].Copy(m1.aset[a]);
                 aset[aset.Count - 1].name = m1.aset[a].name;
             }
