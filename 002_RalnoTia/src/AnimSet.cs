@@ -13,7 +13,6 @@ namespace RalnoTia
 			this.joint_nmr = joint_nmr;
 			name = "set1";
 			speed = 1.0;
-			ms_start = -1;
 			// Every new set gets two keyframes, at frame 0 and frame 1000, each sized to joint_nmr
 			// joints.
 			apoint.Add(new JointStatus(joint_nmr, 0));
@@ -27,7 +26,6 @@ namespace RalnoTia
             this.joint_nmr = joint_nmr;
             this.name = name;
             speed = 1.0;
-			ms_start = -1;
 			apoint.Add(new JointStatus(joint_nmr, 0));
 			apoint.Add(new JointStatus(joint_nmr, 1000));
 			this.name = name;
