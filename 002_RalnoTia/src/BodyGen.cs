@@ -267,6 +267,7 @@ namespace RalnoTia
                 for (int i = 0; i < src.bmd.Count; i++)
                 {
                     bmd.Add(new BodyModData(src.bmd[i].name, src.bmd[i].max_val));
+                    bmd[i].Copy(src.bmd[i]);
                 }
             }
         }
