@@ -978,10 +978,11 @@ namespace RalnoTia
             double tmpa = act_time + (step * speed_mod * Act_Aset.speed);
             if( transition )
                 tmpa = act_time + (step * speed_mod * ((100.0+(double)trans_speed)/100.0));
-            // Negative time is mapped with maxtime - tmpa. For tmpa = -10 and maxtime 1000 that
-            // gives 1010, which the following check then wraps to 10.
+            // Negative time is carried one cycle past maxtime. For tmpa = -10 and maxtime 1000
+            // that gives 1990, which the following check then wraps to 990, so a backward set
+            // also ends its cycle there.
             if (tmpa < 0.0)
-                tmpa = maxtime - tmpa;
+                tmpa = 2 * maxtime + tmpa;
             // Passing maxtime ends one cycle. All phase bookkeeping, forced phases, the view type
             // and nudge resets happen only at this wrap.
             if (tmpa > maxtime)
