@@ -435,7 +435,7 @@ namespace RalnoTia
 			dispersion = src.dispersion;
 			distribution = src.distribution;
 			diameter = src.diameter;
-			
+			stick_type = src.stick_type;
 		}
 	}
 	#endregion
