@@ -455,7 +455,7 @@ namespace RalnoTia
 
 		/// <summary>
 		/// dm_ind and dm_stat are copied as two separate lists, with no check that their lengths
-		/// match. bg_cmg_ind and bg_cmg_val are not copied.
+		/// match.
 		/// </summary>
 		public List<int> dm_ind = new List<int>();
 		public List<int> dm_stat = new List<int>();
@@ -474,6 +474,8 @@ namespace RalnoTia
 			dm_stat.Clear();
 			for (int i = 0; i < src.dm_stat.Count; i++)
 				dm_stat.Add(src.dm_stat[i]);
+			bg_cmg_ind = src.bg_cmg_ind;
+			bg_cmg_val = src.bg_cmg_val;
 		}
 	}
 	#endregion
