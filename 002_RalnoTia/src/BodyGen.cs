@@ -30,6 +30,7 @@ namespace RalnoTia
         public int type;
 
         public Random ra1;
+        static Random seeds = new Random();
         public int ccnt;
 
         public NudgeInfo(int joint, int start_frame, int end_frame, Vector3 force, int seed)
@@ -65,8 +66,9 @@ namespace RalnoTia
             fmod = src.fmod;
             force_org = src.force_org;
             type = src.type;
-            // Prevents syncronization
-            ra1 = new Random();
+            // Prevents syncronization: each copy is seeded from one shared generator, since
+            // clock seeds repeat for copies made in quick succession.
+            ra1 = new Random(seeds.Next());
             CompleteStructure();
         }
 
