@@ -446,8 +446,8 @@ namespace RalnoTia
         }
 
         /// <summary>
-        /// Appends to lv without clearing it, yet writes by index i. A second call on a non-empty
-        /// lv overwrites the earlier entries and leaves the new ones unset.
+        /// Appends to lv without clearing it, so presets of a later call come after, and override,
+        /// the earlier ones.
         /// </summary>
         public void BMDLoad(BinaryReader r)
         {
@@ -455,10 +455,10 @@ namespace RalnoTia
             for (int i = 0; i < n; i++)
             {
                 lv.Add(new LoadedValues());
-                lv[i].type = r.ReadInt32();
-                lv[i].value = r.ReadInt32();
-                lv[i].ind = r.ReadInt32();
-                lv[i].name = r.ReadString();
+                lv[lv.Count - 1].type = r.ReadInt32();
+                lv[lv.Count - 1].value = r.ReadInt32();
+                lv[lv.Count - 1].ind = r.ReadInt32();
+                lv[lv.Count - 1].name = r.ReadString();
             }
         }
 
