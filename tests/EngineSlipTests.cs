@@ -111,6 +111,126 @@ namespace Vzorkovac.Tests
             }
         }
 
+        [Fact]
+        public void Tick_BackwardSetPastFrameZero_WrapsToCycleEnd()
+        {
+            using (var d = new EngineData())
+            {
+                Animation a = d.OpenModel().anim;
+                a.Act_Aset.speed = -1;
+                a.Act_Aset.view_type = 2;
+                a.SetTime(5, 0);
+                a.Tick(40); // 40 * speed_mod 0.4 = 16 frames back
+                Assert.Equal(989, a.act_time);
+                Assert.Equal(2, a.view_type); // taken when a cycle ends
+                a.Tick(40);
+                Assert.Equal(973, a.act_time);
+            }
+        }
+
+        [Fact]
+        public void MergeAnim_IntoAnimationWithPhase_SavedFileReopensWithEverySet()
+        {
+            using (var d = new EngineData())
+            {
+                Animation a = d.OpenModel().anim;
+                a.Act_Aset.name = "idle";
+                a.phase.Add(new AnimPhase(1) { name = "p0", trans_speed = 30, end_prob_inc = 100 });
+                a.phase[0].start_sprob[0] = 100;
+                var other = new Animation(a.joint_nmr, 1000, -1);
+                other.Act_Aset.name = "walk";
+                other.toFile(d.Resp + "anims\\walk.ave");
+                a.MergeAnim(d.Resp + "anims\\walk.ave");
+
+                // The phase runs on the merged set and ends at the cycle's end.
+                a.StartPhase(0);
+                a.StartSet(1);
+                a.SetTime(995, 0);
+                a.Tick(40);
+                Assert.Equal(-1, a.act_phase);
+
+                a.toFile(d.Resp + "anims\\man.ave");
+
+                var back = new Animation(a.joint_nmr, 1000, -1);
+                back.fromFile(d.Resp + "anims\\man.ave", a.joint_nmr);
+                Assert.Equal(new[] { "idle", "walk" }, back.aset.Select(s => s.name));
+                Assert.Equal(new[] { 100, 0 }, back.phase[0].start_sprob);
+                Assert.Equal(new[] { -1, -1 }, back.phase[0].next_phase);
+                Assert.Equal(30, back.phase[0].trans_speed);
+            }
+        }
+
+        // ---- AnimSet.cs ----
+
+        [Fact]
+        public void AddSet_WithStartMeshSet_StartingItShowsThatMeshSet()
+        {
+            using (var d = new EngineData())
+            {
+                DirXModel m = d.OpenModel();
+                m.ms.Add(new MeshSet(m.dm.Count, "second"));
+                m.anim.AddSet("walk", 1); // as the editor's new-set button passes the shown mesh set
+                m.anim.StartSet(1);
+                m.Tick(60); // as the editor's play timer ticks each model
+
+                Assert.Equal(1, m.act_ms);
+            }
+        }
+
+        [Fact]
+        public void CopySet_KeepsStickTypeOfParticlesAndColourOfMeshSetChange()
+        {
+            using (var d = new EngineData())
+            {
+                Animation a = d.OpenModel().anim;
+                a.Act_Aset.event_pg.Add(new EventPG { frame = 200, stick_type = 1 });
+                a.Act_Aset.change_ms.Add(new EventChangeMS(300, 0) { bg_cmg_ind = 2, bg_cmg_val = 1 });
+                a.CopySet("copy");
+
+                AnimSet copy = a.aset[1];
+                Assert.Equal(1, copy.event_pg[0].stick_type);
+                Assert.Equal(new[] { 2, 1 }, new[] { copy.change_ms[1].bg_cmg_ind, copy.change_ms[1].bg_cmg_val });
+            }
+        }
+
+        [Fact]
+        public void OldSpotFromSpot2_SavesAndReopensWithEachActor()
+        {
+            using (var d = new EngineData())
+            {
+                var sp2 = new Spot2Info();
+                foreach (string f in new[] { "models\\man.vel", "models\\woman.vel" })
+                    sp2.actor.Add(new Spot2Actor { file = f });
+                sp2.sd.Add(new SpotData());
+                var old = new SpotClass();
+                old.CopyFromSpot2(sp2);
+                old.Save(d.Resp + "anims\\old.spo");
+
+                var back = new SpotClass(d.Resp + "anims\\old.spo");
+                Assert.Equal(new[] { "models\\man.vel", "models\\woman.vel" }, back.actor);
+                Assert.Equal(new[] { "", "" }, back.anim);
+                Assert.Single(back.sd);
+            }
+        }
+
+        // ---- BodyGen.cs ----
+
+        [Fact]
+        public void ModifiersCopiedFromOtherModel_Initiated_TakeTheirInitialValue()
+        {
+            using (var d = new EngineData())
+            {
+                DirXModel target = d.OpenModel();
+                DirXModel src = d.OpenModel();
+                src.bgen.bmd.Add(new BodyModData("nose", 100) { init_val = 40, type = 1, group = 3 });
+                target.bgen.Copy(src.bgen, false, true); // as the editor's copy-modifiers button does
+                target.InitModifiers(d.Panel.device);
+
+                BodyModData b = target.bgen.bmd[0];
+                Assert.Equal(new[] { 40, 1, 3 }, new[] { b.val, b.type, b.group });
+            }
+        }
+
         // ---- ObjModel.cs ----
 
         [Fact]
