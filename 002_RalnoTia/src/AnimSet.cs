@@ -13,7 +13,6 @@ namespace RalnoTia
 			this.joint_nmr = joint_nmr;
 			name = "set1";
 			speed = 1.0;
-			ms_start = -1;
 			// Every new set gets two keyframes, at frame 0 and frame 1000, each sized to joint_nmr
 			// joints.
 			apoint.Add(new JointStatus(joint_nmr, 0));
@@ -27,7 +26,6 @@ namespace RalnoTia
             this.joint_nmr = joint_nmr;
             this.name = name;
             speed = 1.0;
-			ms_start = -1;
 			apoint.Add(new JointStatus(joint_nmr, 0));
 			apoint.Add(new JointStatus(joint_nmr, 1000));
 			this.name = name;
@@ -437,7 +435,7 @@ namespace RalnoTia
 			dispersion = src.dispersion;
 			distribution = src.distribution;
 			diameter = src.diameter;
-			
+			stick_type = src.stick_type;
 		}
 	}
 	#endregion
@@ -457,7 +455,7 @@ namespace RalnoTia
 
 		/// <summary>
 		/// dm_ind and dm_stat are copied as two separate lists, with no check that their lengths
-		/// match. bg_cmg_ind and bg_cmg_val are not copied.
+		/// match.
 		/// </summary>
 		public List<int> dm_ind = new List<int>();
 		public List<int> dm_stat = new List<int>();
@@ -476,6 +474,8 @@ namespace RalnoTia
 			dm_stat.Clear();
 			for (int i = 0; i < src.dm_stat.Count; i++)
 				dm_stat.Add(src.dm_stat[i]);
+			bg_cmg_ind = src.bg_cmg_ind;
+			bg_cmg_val = src.bg_cmg_val;
 		}
 	}
 	#endregion
@@ -594,13 +594,17 @@ namespace RalnoTia
 
 		/// <summary>
 		/// Only actor file names and shot data cross over; the per-actor Animation and jot data are
-		/// dropped.
+		/// dropped, so each actor gets an empty animation name.
 		/// </summary>
 		public void CopyFromSpot2(Spot2Info sp1)
 		{
 			actor.Clear();
+			anim.Clear();
 			for (int i = 0; i < sp1.actor.Count; i++)
+			{
 				actor.Add(sp1.actor[i].file);
+				anim.Add("");
+			}
 
 			sd.Clear();
 			for (int i = 0; i < sp1.sd.Count; i++)

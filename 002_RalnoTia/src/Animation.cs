@@ -813,7 +813,8 @@ namespace RalnoTia
         }
         /// <summary>
         /// Appends the sets of another format-1 file, fitted to this joint count. The merged file's
-        /// phases are not brought over, and existing phases get no entries for the new sets.
+        /// phases are not brought over; existing phases get a zero probability and no next phase
+        /// for each new set, as in AddSet.
         /// </summary>
         public void MergeAnim(string fname)
         {
@@ -822,6 +823,11 @@ namespace RalnoTia
             for (int a = 0; a < m1.aset.Count; a++)
             {
                 aset.Add(new AnimSet(this.joint_nmr,-1));
+                for (int b = 0; b < this.phase.Count; b++)
+                {
+                    this.phase[b].start_sprob.Add(0);
+                    this.phase[b].next_phase.Add(-1);
+                }
                 aset[aset.Count - 1].Copy(m1.aset[a]);
                 aset[aset.Count - 1].name = m1.aset[a].name;
             }
@@ -972,10 +978,11 @@ namespace RalnoTia
             double tmpa = act_time + (step * speed_mod * Act_Aset.speed);
             if( transition )
                 tmpa = act_time + (step * speed_mod * ((100.0+(double)trans_speed)/100.0));
-            // Negative time is mapped with maxtime - tmpa. For tmpa = -10 and maxtime 1000 that
-            // gives 1010, which the following check then wraps to 10.
+            // Negative time is carried one cycle past maxtime. For tmpa = -10 and maxtime 1000
+            // that gives 1990, which the following check then wraps to 990, so a backward set
+            // also ends its cycle there.
             if (tmpa < 0.0)
-                tmpa = maxtime - tmpa;
+                tmpa = 2 * maxtime + tmpa;
             // Passing maxtime ends one cycle. All phase bookkeeping, forced phases, the view type
             // and nudge resets happen only at this wrap.
             if (tmpa > maxtime)

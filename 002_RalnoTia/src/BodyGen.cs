@@ -30,6 +30,7 @@ namespace RalnoTia
         public int type;
 
         public Random ra1;
+        static Random seeds = new Random();
         public int ccnt;
 
         public NudgeInfo(int joint, int start_frame, int end_frame, Vector3 force, int seed)
@@ -65,8 +66,9 @@ namespace RalnoTia
             fmod = src.fmod;
             force_org = src.force_org;
             type = src.type;
-            // Prevents syncronization
-            ra1 = new Random();
+            // Prevents syncronization: each copy is seeded from one shared generator, since
+            // clock seeds repeat for copies made in quick succession.
+            ra1 = new Random(seeds.Next());
             CompleteStructure();
         }
 
@@ -267,6 +269,7 @@ namespace RalnoTia
                 for (int i = 0; i < src.bmd.Count; i++)
                 {
                     bmd.Add(new BodyModData(src.bmd[i].name, src.bmd[i].max_val));
+                    bmd[i].Copy(src.bmd[i]);
                 }
             }
         }
@@ -443,8 +446,8 @@ namespace RalnoTia
         }
 
         /// <summary>
-        /// Appends to lv without clearing it, yet writes by index i. A second call on a non-empty
-        /// lv overwrites the earlier entries and leaves the new ones unset.
+        /// Appends to lv without clearing it, so presets of a later call come after, and override,
+        /// the earlier ones.
         /// </summary>
         public void BMDLoad(BinaryReader r)
         {
@@ -452,10 +455,10 @@ namespace RalnoTia
             for (int i = 0; i < n; i++)
             {
                 lv.Add(new LoadedValues());
-                lv[i].type = r.ReadInt32();
-                lv[i].value = r.ReadInt32();
-                lv[i].ind = r.ReadInt32();
-                lv[i].name = r.ReadString();
+                lv[lv.Count - 1].type = r.ReadInt32();
+                lv[lv.Count - 1].value = r.ReadInt32();
+                lv[lv.Count - 1].ind = r.ReadInt32();
+                lv[lv.Count - 1].name = r.ReadString();
             }
         }
 
