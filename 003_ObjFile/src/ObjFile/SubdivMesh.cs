@@ -49,55 +49,62 @@ namespace ObjFile
 
             /* nacitaj data zo suboru do we */
 
+            // The file is closed in finally, also when a line does not parse.
             StreamReader sr = new StreamReader(fname);
+            try
+            {
 
-            // informacia o poctoch plôch, hrán, vrcholov
-            string str=sr.ReadLine();
-            s_ind = 0;
-            face_n = ReadINumber(str);
-            edge_n = ReadINumber(str);
-            vertex_n = ReadINumber(str);
+                // informacia o poctoch plôch, hrán, vrcholov
+                string str=sr.ReadLine();
+                s_ind = 0;
+                face_n = ReadINumber(str);
+                edge_n = ReadINumber(str);
+                vertex_n = ReadINumber(str);
    
-            // nacitaj data o ploche
-            str = sr.ReadLine();
-            s_ind = 0;
+                // nacitaj data o ploche
+                str = sr.ReadLine();
+                s_ind = 0;
 
-            for (int i = 0; i < face_n; i++)
-            {
-                mwe.face.Add(new SDFace());
-                for (int j = 0; j < 4; j++)
-                    mwe.face[mwe.face.Count - 1].ve[j] = ReadINumber(str);
-            }
+                for (int i = 0; i < face_n; i++)
+                {
+                    mwe.face.Add(new SDFace());
+                    for (int j = 0; j < 4; j++)
+                        mwe.face[mwe.face.Count - 1].ve[j] = ReadINumber(str);
+                }
             
-            // nacitaj data o hranach
-            str = sr.ReadLine();
-            s_ind = 0;
+                // nacitaj data o hranach
+                str = sr.ReadLine();
+                s_ind = 0;
       
-            for (int i = 0; i < edge_n; i++)
-            {
-                mwe.edge.Add(new SDEdge());
-                mwe.edge[mwe.edge.Count - 1].f1 = ReadINumber(str);
-                mwe.edge[mwe.edge.Count - 1].f2 = ReadINumber(str);
-                mwe.edge[mwe.edge.Count - 1].v1 = ReadINumber(str);
-                mwe.edge[mwe.edge.Count - 1].v2 = ReadINumber(str);
-            }
+                for (int i = 0; i < edge_n; i++)
+                {
+                    mwe.edge.Add(new SDEdge());
+                    mwe.edge[mwe.edge.Count - 1].f1 = ReadINumber(str);
+                    mwe.edge[mwe.edge.Count - 1].f2 = ReadINumber(str);
+                    mwe.edge[mwe.edge.Count - 1].v1 = ReadINumber(str);
+                    mwe.edge[mwe.edge.Count - 1].v2 = ReadINumber(str);
+                }
 
-            // nacitaj data o vrcholoch
-            str = sr.ReadLine();
-            s_ind = 0;
-            int Idx;
-            for (int i = 0; i < vertex_n; i++)
-            {
-                mwe.vertex.Add(new SDVertex());
-                Idx = mwe.vertex.Count - 1;
-                mwe.vertex[Idx].v.X = ReadFNumber(str);
-                mwe.vertex[Idx].v.Y = ReadFNumber(str);
-                mwe.vertex[Idx].v.Z = ReadFNumber(str);
-                mwe.vertex[Idx].n.X = ReadFNumber(str);
-                mwe.vertex[Idx].n.Y = ReadFNumber(str);
-                mwe.vertex[Idx].n.Z = ReadFNumber(str);
+                // nacitaj data o vrcholoch
+                str = sr.ReadLine();
+                s_ind = 0;
+                int Idx;
+                for (int i = 0; i < vertex_n; i++)
+                {
+                    mwe.vertex.Add(new SDVertex());
+                    Idx = mwe.vertex.Count - 1;
+                    mwe.vertex[Idx].v.X = ReadFNumber(str);
+                    mwe.vertex[Idx].v.Y = ReadFNumber(str);
+                    mwe.vertex[Idx].v.Z = ReadFNumber(str);
+                    mwe.vertex[Idx].n.X = ReadFNumber(str);
+                    mwe.vertex[Idx].n.Y = ReadFNumber(str);
+                    mwe.vertex[Idx].n.Z = ReadFNumber(str);
+                }
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
 
             // From here on we and mwe are the same object, so SubDivide also changes mwe.
             we = mwe;
