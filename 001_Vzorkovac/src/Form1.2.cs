@@ -683,13 +683,19 @@ public partial class Form1 : Form {
         }//if listBox18.SelectedIndex != -1
     }//comboBox5_SelectedIndexChanged
 
+    // Raises every number in a set name by one, keeping its leading zeros: "walk9" gives
+    // "walk10", "walk07" gives "walk08". Both set copy buttons name their copies with it.
+    static string RaiseNumbers(string name) {
+        return System.Text.RegularExpressions.Regex.Replace(name, @"\d+", m => (long.Parse(m.Value) + 1).ToString().PadLeft(m.Value.Length, '0'));
+    }
+
     private void button31_Click(object sender, EventArgs e) {
         string copn = Act_Anim.Act_Aset.name + "(b)";
         // Every number in the name is raised by one, so "walk1" becomes "walk2" and "walk9"
         // becomes "walk10"; a leading zero is kept.
         if (Act_Anim.Act_Aset.name.Any(char.IsDigit)) {
             copn = Act_Anim.Act_Aset.name;
-            copn = System.Text.RegularExpressions.Regex.Replace(copn, @"\d+", m => (long.Parse(m.Value) + 1).ToString().PadLeft(m.Value.Length, '0'));
+            copn = RaiseNumbers(copn);
         }//if
         // A "to_" prefix or substring is removed, which overrides the "(b)" or digit naming.
         if (Act_Anim.Act_Aset.name.Contains("to_")) copn = Act_Anim.Act_Aset.name.Replace("to_", "");

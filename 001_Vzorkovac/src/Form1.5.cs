@@ -172,7 +172,7 @@ namespace Vzorkovac
             if (Act_Anim.Act_Aset.name.Any(char.IsDigit))
             {
                 x = Act_Anim.Act_Aset.name;
-                x = System.Text.RegularExpressions.Regex.Replace(x, @"\d+", m => (long.Parse(m.Value) + 1).ToString().PadLeft(m.Value.Length, '0'));
+                x = RaiseNumbers(x);
                 next = false;
             }
             // Toggles the "to_" prefix: a set containing "to_" loses it, a "chat" set without it
