@@ -8,7 +8,7 @@ using Xunit;
 namespace Vzorkovac.Tests
 {
     /// <summary>
-    /// The editor as its user starts it: a copy of the shipped working folder (001_Vzorkovac's
+    /// The editor as its user starts it: a copy of the shipped working folder (Vzorkovac's
     /// files\ and scenes\) beside a copy of the platform stand-in (stubs\platform), in a temp
     /// folder; the current folder is the working folder, and Form1 is made and shown there.
     /// Data holds the platform folder, for writing models and files into it.
@@ -28,8 +28,8 @@ namespace Vzorkovac.Tests
                 repo = Path.GetDirectoryName(repo.TrimEnd('/'));
             Root = Path.Combine(Path.GetTempPath(), "vze_" + Guid.NewGuid().ToString("N"));
             Work = Path.Combine(Root, "work");
-            Copy(Path.Combine(repo, "001_Vzorkovac", "files"), Path.Combine(Work, "files"));
-            Copy(Path.Combine(repo, "001_Vzorkovac", "scenes"), Path.Combine(Work, "scenes"));
+            Copy(Path.Combine(repo, "Vzorkovac", "files"), Path.Combine(Work, "files"));
+            Copy(Path.Combine(repo, "Vzorkovac", "scenes"), Path.Combine(Work, "scenes"));
             Copy(Path.Combine(repo, "stubs", "platform"), Path.Combine(Root, "stubs", "platform"));
             Data = new EngineData(Path.Combine(Root, "stubs", "platform"));
 
