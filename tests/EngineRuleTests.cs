@@ -15,8 +15,8 @@ using static Vzorkovac.Tests.EngineData;
 
 namespace Vzorkovac.Tests
 {
-    /// <summary>The slips mended in the engine and the mesh library (issue 6), one rule each, by file.</summary>
-    public class EngineSlipTests
+    /// <summary>Rules of the engine and the mesh library that the jobs rest on, one each, by file.</summary>
+    public class EngineRuleTests
     {
         // ---- SoundControl.cs ----
 

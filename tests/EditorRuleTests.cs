@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Vzorkovac.Tests
 {
-    /// <summary>The editor's mended slips (issues 7, 11 and 18), each through Form1's own handler.</summary>
-    public class EditorSlipTests
+    /// <summary>Rules of the editor's jobs, each through Form1's own handler.</summary>
+    public class EditorRuleTests
     {
         /// <summary>
         /// Writes models\man.vel as EngineData.WriteModel does, with the joints named (each on the
