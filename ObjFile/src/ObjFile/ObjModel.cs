@@ -424,7 +424,7 @@ namespace ObjFile
             off_Z = r.ReadSingle();
             int count = r.ReadInt32();
             ffv.Clear();
-            int ind, fix;
+            int ind, val;
             for (int y = 0; y < count; y++)
             {
                 ffv.Add(new FullVertices());
@@ -449,10 +449,10 @@ namespace ObjFile
                 for (int x = 0; x < 4; x++)
                 {
                     if (x < 3)
-                        fix = r.ReadInt32() - 1;
+                        val = r.ReadInt32() - 1;
                     else
-                        fix = -1;
-                    f[ind].ffv[x] = fix;
+                        val = -1;
+                    f[ind].ffv[x] = val;
                 }
             }
             count = r.ReadInt32();
@@ -462,8 +462,8 @@ namespace ObjFile
                 pg.Add(new PointGroup(r.ReadString()));
                 r.ReadInt32();
                 r.ReadInt32();
-                fix = r.ReadInt32();
-                for (int x = 0; x < fix; x++)
+                val = r.ReadInt32();
+                for (int x = 0; x < val; x++)
                     pg[y].pi.Add(r.ReadInt32());
             }
             r.ReadInt32();
