@@ -396,7 +396,7 @@ namespace ObjFile
 
         }
 
-        public void CompleteNormalsList(Microsoft.DirectX.Direct3D.Device device)
+        public void CompleteNormalsList(Device device)
         {
             // Two vertices per normal line: the vertex position, and the position plus a quarter
             // of the normal.
