@@ -20,7 +20,7 @@ namespace ObjFile
         /// Shared cursor for ReadFNumber and ReadINumber. Each call begins at s_ind and leaves it
         /// just past the token's terminator, so successive calls walk along one line.
         /// </summary>
-        private int s_ind;  // source string string index
+        private int s_ind;  // source string index
 
         public List<ObjVertices> v;     // triangle vertices
         public List<ObjVertices2> vt;   // texture UV
