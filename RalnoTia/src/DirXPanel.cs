@@ -536,7 +536,7 @@ namespace RalnoTia
     //-------------------
 
     /// \brief Funkcji stawiania markerów.
-    private void PlaceMerker(float mx, float my)
+    private void PlaceMarker(float mx, float my)
     {
       pick_source = new Vector3(mx, my, 0.0f);
       pick_direction = new Vector3(mx, my, 0.3f);
@@ -582,7 +582,7 @@ namespace RalnoTia
           p_sel = 1;	
 
         if (e.Button == MouseButtons.Left && place_merk)
-          PlaceMerker(e.X, e.Y);
+          PlaceMarker(e.X, e.Y);
 
         // Start canmera manipulation. 
         previousPoint = e.Location;
@@ -711,7 +711,7 @@ namespace RalnoTia
       if (grid_on)
       {
         device.Transform.World = Matrix.Identity;
-        // The grid is lowered by grid_Z. PlaceMerker intersects the same plane.
+        // The grid is lowered by grid_Z. PlaceMarker intersects the same plane.
         device.Transform.World *= Matrix.Translation(new Vector3(0.0f, 0.0f, -grid_Z));
 
         device.VertexFormat = CustomVertex.PositionColored.Format;
