@@ -266,33 +266,33 @@ namespace RalnoTia
     public void OffsetAll(float o1, float o2, float o3, float a1, float a2, float a3, int jo, bool all_sets, bool mirror)
     {
       int act_s, mirr;
-      string act_s_name;
+      string mirr_name;
       act_s = dxmod[am].anim.act_set;
       mirr = -1;
-      act_s_name = "";
+      mirr_name = "";
       if (mirror)
       {
-        act_s_name = dxmod[am].jo[jo].name;
+        mirr_name = dxmod[am].jo[jo].name;
         // Only the part of the name from the first '-' onward is used to find the pair.
-        if (act_s_name.Contains("-"))
-          act_s_name = act_s_name.Substring(act_s_name.IndexOf('-'));
+        if (mirr_name.Contains("-"))
+          mirr_name = mirr_name.Substring(mirr_name.IndexOf('-'));
         bool found;
         found = false;
-        if (act_s_name.Contains("_r"))
+        if (mirr_name.Contains("_r"))
         {
-          act_s_name =act_s_name.Replace("_r", "_l");
+          mirr_name =mirr_name.Replace("_r", "_l");
           found = true;
         }
         else
-          if (act_s_name.Contains("_l"))
+          if (mirr_name.Contains("_l"))
           {
-            act_s_name = act_s_name.Replace("_l", "_r");
+            mirr_name = mirr_name.Replace("_l", "_r");
             found = true;
           }
         // A joint matches if its name contains the swapped text. If several joints match, the last
         // one wins. If there is no _r or _l, mirr stays -1 and mirroring is skipped.
         for (int i = 0; i < dxmod[am].jo.Count; i++)
-          if (found && i != jo && dxmod[am].jo[i].name.Contains(act_s_name))
+          if (found && i != jo && dxmod[am].jo[i].name.Contains(mirr_name))
             mirr = i;
       }
       if (!all_sets)
