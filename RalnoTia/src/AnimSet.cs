@@ -596,20 +596,20 @@ namespace RalnoTia
 		/// Only actor file names and shot data cross over; the per-actor Animation and jot data are
 		/// dropped, so each actor gets an empty animation name.
 		/// </summary>
-		public void CopyFromSpot2(Spot2Info sp1)
+		public void CopyFromSpot2(Spot2Info sp2)
 		{
 			actor.Clear();
 			anim.Clear();
-			for (int i = 0; i < sp1.actor.Count; i++)
+			for (int i = 0; i < sp2.actor.Count; i++)
 			{
-				actor.Add(sp1.actor[i].file);
+				actor.Add(sp2.actor[i].file);
 				anim.Add("");
 			}
 
 			sd.Clear();
-			for (int i = 0; i < sp1.sd.Count; i++)
+			for (int i = 0; i < sp2.sd.Count; i++)
 			{
-				sd.Add(new SpotData(sp1.sd[i]));
+				sd.Add(new SpotData(sp2.sd[i]));
 			}
 		}
 		//------
