@@ -542,7 +542,7 @@ namespace RalnoTia
                     ep.mat2.Specular = Color.FromArgb(r.ReadByte(), r.ReadByte(), r.ReadByte());
                     ep.mat2.SpecularSharpness = r.ReadSingle();
                     ep.distribution = r.ReadInt32();
-                    ep.diameter =  (float)r.ReadInt32()/100f;
+                    ep.diameter =  r.ReadInt32()/100f;
                     t1 = r.ReadInt32();
                     t2 = r.ReadInt32();
                 }
@@ -889,8 +889,8 @@ namespace RalnoTia
             {
                 for (int a = 0; a < joint_nmr; a++)
                 {
-                    this.actual.rot[a] = (Vector3)(Act_Aset.apoint[pm1].rot[a] + koef * (Act_Aset.apoint[pm2].rot[a] - Act_Aset.apoint[pm1].rot[a]));
-                    this.actual.offs[a] = (Vector3)(Act_Aset.apoint[pm1].offs[a] + koef * (Act_Aset.apoint[pm2].offs[a] - Act_Aset.apoint[pm1].offs[a]));
+                    this.actual.rot[a] = Act_Aset.apoint[pm1].rot[a] + koef * (Act_Aset.apoint[pm2].rot[a] - Act_Aset.apoint[pm1].rot[a]);
+                    this.actual.offs[a] = Act_Aset.apoint[pm1].offs[a] + koef * (Act_Aset.apoint[pm2].offs[a] - Act_Aset.apoint[pm1].offs[a]);
                 }
                 for (int a = 0; a < this.act_addval.Count; a++)
                 {
@@ -959,8 +959,8 @@ namespace RalnoTia
                 {
                     for (int a = 0; a < joint_nmr; a++)
                     {
-                        this.actual.rot[a] = (Vector3)(aset[old_set].apoint[pm1].rot[a] + koef * (Act_Aset.apoint[pm2].rot[a] - aset[old_set].apoint[pm1].rot[a]));
-                        this.actual.offs[a] = (Vector3)(aset[old_set].apoint[pm1].offs[a] + koef * (Act_Aset.apoint[pm2].offs[a] - aset[old_set].apoint[pm1].offs[a]));
+                        this.actual.rot[a] = aset[old_set].apoint[pm1].rot[a] + koef * (Act_Aset.apoint[pm2].rot[a] - aset[old_set].apoint[pm1].rot[a]);
+                        this.actual.offs[a] = aset[old_set].apoint[pm1].offs[a] + koef * (Act_Aset.apoint[pm2].offs[a] - aset[old_set].apoint[pm1].offs[a]);
                     }
                 }
                 for (int a = 0; a < this.act_addval.Count; a++)
@@ -977,7 +977,7 @@ namespace RalnoTia
             // + trans_speed)/100, so trans_speed 50 gives 1.5.
             double tmpa = act_time + (step * speed_mod * Act_Aset.speed);
             if( transition )
-                tmpa = act_time + (step * speed_mod * ((100.0+(double)trans_speed)/100.0));
+                tmpa = act_time + (step * speed_mod * ((100.0+trans_speed)/100.0));
             // Negative time is carried one cycle past maxtime. For tmpa = -10 and maxtime 1000
             // that gives 1990, which the following check then wraps to 990, so a backward set
             // also ends its cycle there.

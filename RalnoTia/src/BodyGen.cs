@@ -356,11 +356,11 @@ namespace RalnoTia
                         r.ReadInt32();
                         r.ReadInt32();
 
-                        cmd[k].color[ch].mat.Ambient = Color.FromArgb((int)r.ReadByte(), (int)r.ReadByte(), (int)r.ReadByte());
+                        cmd[k].color[ch].mat.Ambient = Color.FromArgb(r.ReadByte(), r.ReadByte(), r.ReadByte());
 
-                        cmd[k].color[ch].mat.Diffuse = Color.FromArgb((int)r.ReadByte(), (int)r.ReadByte(), (int)r.ReadByte(), (int)r.ReadByte());
+                        cmd[k].color[ch].mat.Diffuse = Color.FromArgb(r.ReadByte(), r.ReadByte(), r.ReadByte(), r.ReadByte());
 
-                        cmd[k].color[ch].mat.Specular = Color.FromArgb((int)r.ReadByte(), (int)r.ReadByte(), (int)r.ReadByte());
+                        cmd[k].color[ch].mat.Specular = Color.FromArgb(r.ReadByte(), r.ReadByte(), r.ReadByte());
                         cmd[k].color[ch].mat.SpecularSharpness = r.ReadSingle();
                     }
                 }
@@ -487,9 +487,9 @@ namespace RalnoTia
         public Material LoadMaterial(BinaryReader r)
         {
             return new Material()
-            { Ambient = Color.FromArgb((int)r.ReadByte(), (int)r.ReadByte(), (int)r.ReadByte()),
-              Diffuse = Color.FromArgb((int)r.ReadByte(), (int)r.ReadByte(), (int)r.ReadByte(), (int)r.ReadByte()),
-              Specular = Color.FromArgb((int)r.ReadByte(), (int)r.ReadByte(), (int)r.ReadByte()),
+            { Ambient = Color.FromArgb(r.ReadByte(), r.ReadByte(), r.ReadByte()),
+              Diffuse = Color.FromArgb(r.ReadByte(), r.ReadByte(), r.ReadByte(), r.ReadByte()),
+              Specular = Color.FromArgb(r.ReadByte(), r.ReadByte(), r.ReadByte()),
               SpecularSharpness = r.ReadSingle()
             };
         }

@@ -294,13 +294,13 @@ namespace RalnoTia
 							// direction 0 pushes along vnormalstrans.
 							res=verts[a].fix[(bulge[b].fix_group)];					
 							if(bulge[b].direction==0)vtrans.TransformCoordinate(Matrix.Translation
-							                                                   (vnormalstrans*res*(float)((float)bulge[b].value/1000.0f)*exta));
+							                                                   (vnormalstrans*res*((float)bulge[b].value/1000.0f)*exta));
 							if(bulge[b].direction==1)vtrans.TransformCoordinate(Matrix.Translation
-							                                                   (new Vector3(3,0,0)*res*((float)((float)bulge[b].value/1000.0f))*exta));
+							                                                   (new Vector3(3,0,0)*res*((float)bulge[b].value/1000.0f)*exta));
 							if(bulge[b].direction==2)vtrans.TransformCoordinate(Matrix.Translation
-							                                                   (new Vector3(0,3,0)*res*((float)((float)bulge[b].value/1000.0f))*exta));
+							                                                   (new Vector3(0,3,0)*res*((float)bulge[b].value/1000.0f)*exta));
 							if(bulge[b].direction==3)vtrans.TransformCoordinate(Matrix.Translation
-							                                                   (new Vector3(0,0,3)*res*((float)((float)bulge[b].value/1000.0f))*exta));
+							                                                   (new Vector3(0,0,3)*res*((float)bulge[b].value/1000.0f)*exta));
 						}
 					}
 

@@ -644,7 +644,7 @@ namespace RalnoTia
 
             // The pan is scaled by the distance and by 8 - distance / 10, kept at 1 or more so a
             // camera past distance 70 still pans with the drag.
-            camera.SetTarget(camera.target + delta1 * (float)Math.Max(1.0f, 8.0f - camera.DistanceFactor / 10.0f));
+            camera.SetTarget(camera.target + delta1 * Math.Max(1.0f, 8.0f - camera.DistanceFactor / 10.0f));
 
             SetCameraPosition();
           }

@@ -54,12 +54,12 @@ namespace RalnoTia
             ra1 = new Random();
 
             mat1 = new Material();
-            mat1.Ambient = System.Drawing.Color.FromArgb((int)20, (int)20, (int)20);
-            mat1.Diffuse = System.Drawing.Color.FromArgb((int)250, (int)250, (int)250);
+            mat1.Ambient = System.Drawing.Color.FromArgb(20, 20, 20);
+            mat1.Diffuse = System.Drawing.Color.FromArgb(250, 250, 250);
             
             mat2 = new Material();
-            mat2.Ambient = System.Drawing.Color.FromArgb((int)(20), (int)(20), (int)(20));
-            mat2.Diffuse = System.Drawing.Color.FromArgb((int)(250), (int)(250), (int)(250));
+            mat2.Ambient = System.Drawing.Color.FromArgb(20, 20, 20);
+            mat2.Diffuse = System.Drawing.Color.FromArgb(250, 250, 250);
 
             size1 = s1;
             size2 = s2;
