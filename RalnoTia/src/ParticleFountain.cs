@@ -121,7 +121,7 @@ namespace RalnoTia
                 p[p.Count - 1].speed = (dir + new Vector3((float)(2 * c) / (float)dispersion,
                     (float)(2 * d) / (float)dispersion, (float)(2 * e) / (float)dispersion)) * speed;
                 // Gravity is scaled down by 100000 per step, so fix_gravity 0 gives 0.00001 on Z.
-                p[p.Count - 1].acceleration = new Vector3(0f, 0f, gravity / (10 * 10 * 10 * 10 * 10));
+                p[p.Count - 1].acceleration = new Vector3(0f, 0f, gravity / 100000);
                 // Release delay is spread evenly across the batch: with amount 100 and delay 300,
                 // particle 50 waits 150 steps.
                 p[p.Count - 1].delay = (int)((float)i / (float)amount * delay);

@@ -51,7 +51,7 @@ namespace RalnoTia
                 rnd_sound[a].Play();
                 // Duration is in seconds and is multiplied by 80, which assumes about 80 Process
                 // calls a second; a 2 s clip with rnd_dist 20 blocks 180 calls.
-                timer = rnd_dist + (int)(rnd_sound[a].Duration * (double)(60 + 20));
+                timer = rnd_dist + (int)(rnd_sound[a].Duration * 80);
             }
             if (timer > 0)
                 timer--;
