@@ -28,7 +28,6 @@ namespace RalnoTia
             speed = 1.0;
 			apoint.Add(new JointStatus(joint_nmr, 0));
 			apoint.Add(new JointStatus(joint_nmr, 1000));
-			this.name = name;
 			Change_MS_Start(ms_start);
 		}
 		/// <summary>

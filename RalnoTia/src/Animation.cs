@@ -45,7 +45,6 @@ namespace RalnoTia
             phase = new List<AnimPhase>();
             act_phase = -1;
             act_set = 0;
-            act_phase = -1;
             status = 0;
             this.maxtime = maxtime;
             this.joint_nmr = joint_nmr;
@@ -1184,7 +1183,6 @@ namespace RalnoTia
         /// </summary>
         public void MoveSet(int dir)
         {
-            List<JointStatus> swap = new List<JointStatus>();
             AnimSet swap2;
             if ((dir == -1 && this.act_set > 0) || (dir == 1 && this.act_set < this.aset.Count - 1))
             {

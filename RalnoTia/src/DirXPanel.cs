@@ -493,7 +493,6 @@ namespace RalnoTia
     {
       int new_view;
       new_view = -1;
-      new_view = -1;
       // A view_type above 0 on the active model switches to the joint view. top_view then holds
       // the model index.
       if (dxmod.Count > 0 && dxmod[am].anim.view_type > 0)
