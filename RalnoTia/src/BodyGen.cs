@@ -66,7 +66,7 @@ namespace RalnoTia
             fmod = src.fmod;
             force_org = src.force_org;
             type = src.type;
-            // Prevents syncronization: each copy is seeded from one shared generator, since
+            // Prevents synchronization: each copy is seeded from one shared generator, since
             // clock seeds repeat for copies made in quick succession.
             ra1 = new Random(seeds.Next());
             CompleteStructure();
@@ -234,7 +234,7 @@ namespace RalnoTia
         public string fname = "";
         public bool active = false;
 
-        // Colours genereted 
+        // Colours generated 
         public List<Material> cg_mat = new List<Material>();
         public List<LoadedValues> lv = new List<LoadedValues>();
 

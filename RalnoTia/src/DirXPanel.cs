@@ -10,7 +10,7 @@ using Microsoft.DirectX.Direct3D;
 namespace RalnoTia
 {
   /// <summary>
-  /// Panel z komponentem DirectX9 umożiwiającym ładowanie oraz wyświetlanie
+  /// Panel z komponentem DirectX9 umożliwiającym ładowanie oraz wyświetlanie
   /// modeli 3D.
   /// </summary>
   public class DirXPanel : Panel
@@ -583,7 +583,7 @@ namespace RalnoTia
         if (e.Button == MouseButtons.Left && place_merk)
           PlaceMarker(e.X, e.Y);
 
-        // Start canmera manipulation. 
+        // Start camera manipulation. 
         previousPoint = e.Location;
         // Taking focus lets the panel receive mouse wheel events.
         this.Focus();
@@ -668,7 +668,7 @@ namespace RalnoTia
     /// \name Plansza do rysowania
     /// @{
 		
-    /// \brief Tworzy gridd - VertexBuffer planszy do rysunków.
+    /// \brief Tworzy grid - VertexBuffer planszy do rysunków.
     public void InitGrid(float pos_Z)
     {
       grid_Z = pos_Z;
