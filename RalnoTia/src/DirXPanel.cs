@@ -372,14 +372,14 @@ namespace RalnoTia
       float ret;
       ret = 0.0f;
       // The animation nudge is subtracted, so the result is the user-set angle alone.
-      Vector3 temp = dxmod[am].jo[joint].Rot - dxmod[am].anim.GetNudge(joint);
+      Vector3 rot = dxmod[am].jo[joint].Rot - dxmod[am].anim.GetNudge(joint);
       // axis is 1-based (1 = X, 2 = Y, 3 = Z); any other value returns 0.
       if (axis == 1)
-        ret = temp.X;
+        ret = rot.X;
       if (axis == 2)
-        ret = temp.Y;
+        ret = rot.Y;
       if (axis == 3)
-        ret = temp.Z;
+        ret = rot.Z;
       return ret;
     }
     //-------------------

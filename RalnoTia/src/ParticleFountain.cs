@@ -148,7 +148,7 @@ namespace RalnoTia
         {
             // The caller's world matrix is kept so each sphere is offset within it and it is
             // restored after the loop.
-            Matrix temp = device.Transform.World;
+            Matrix wmat = device.Transform.World;
 
             if (spheres_generated == false)
             {
@@ -164,12 +164,12 @@ namespace RalnoTia
                 if (p[i].delay <= 0)
                 {
                     device.Transform.World = Matrix.Translation(p[i].pos);
-                    device.Transform.World *= temp;
+                    device.Transform.World *= wmat;
                     device.Material = mat1;
                     sphere[p[i].size].DrawSubset(0);
                 }
             }
-            device.Transform.World = temp;
+            device.Transform.World = wmat;
         }
 
         public void Tick(int step)
