@@ -10,7 +10,7 @@ using Microsoft.DirectX.Direct3D;
 namespace RalnoTia
 {
   /// <summary>
-  /// Panel z komponentem DirectX9 umożiwiającym ładowanie oraz wyświetlanie
+  /// Panel z komponentem DirectX9 umożliwiającym ładowanie oraz wyświetlanie
   /// modeli 3D.
   /// </summary>
   public class DirXPanel : Panel
@@ -266,33 +266,33 @@ namespace RalnoTia
     public void OffsetAll(float o1, float o2, float o3, float a1, float a2, float a3, int jo, bool all_sets, bool mirror)
     {
       int act_s, mirr;
-      string act_s_name;
+      string mirr_name;
       act_s = dxmod[am].anim.act_set;
       mirr = -1;
-      act_s_name = "";
+      mirr_name = "";
       if (mirror)
       {
-        act_s_name = dxmod[am].jo[jo].name;
+        mirr_name = dxmod[am].jo[jo].name;
         // Only the part of the name from the first '-' onward is used to find the pair.
-        if (act_s_name.Contains("-"))
-          act_s_name = act_s_name.Substring(act_s_name.IndexOf('-'));
+        if (mirr_name.Contains("-"))
+          mirr_name = mirr_name.Substring(mirr_name.IndexOf('-'));
         bool found;
         found = false;
-        if (act_s_name.Contains("_r"))
+        if (mirr_name.Contains("_r"))
         {
-          act_s_name =act_s_name.Replace("_r", "_l");
+          mirr_name =mirr_name.Replace("_r", "_l");
           found = true;
         }
         else
-          if (act_s_name.Contains("_l"))
+          if (mirr_name.Contains("_l"))
           {
-            act_s_name = act_s_name.Replace("_l", "_r");
+            mirr_name = mirr_name.Replace("_l", "_r");
             found = true;
           }
         // A joint matches if its name contains the swapped text. If several joints match, the last
         // one wins. If there is no _r or _l, mirr stays -1 and mirroring is skipped.
         for (int i = 0; i < dxmod[am].jo.Count; i++)
-          if (found && i != jo && dxmod[am].jo[i].name.Contains(act_s_name))
+          if (found && i != jo && dxmod[am].jo[i].name.Contains(mirr_name))
             mirr = i;
       }
       if (!all_sets)
@@ -372,14 +372,14 @@ namespace RalnoTia
       float ret;
       ret = 0.0f;
       // The animation nudge is subtracted, so the result is the user-set angle alone.
-      Vector3 temp = dxmod[am].jo[joint].Rot - dxmod[am].anim.GetNudge(joint);
+      Vector3 rot = dxmod[am].jo[joint].Rot - dxmod[am].anim.GetNudge(joint);
       // axis is 1-based (1 = X, 2 = Y, 3 = Z); any other value returns 0.
       if (axis == 1)
-        ret = temp.X;
+        ret = rot.X;
       if (axis == 2)
-        ret = temp.Y;
+        ret = rot.Y;
       if (axis == 3)
-        ret = temp.Z;
+        ret = rot.Z;
       return ret;
     }
     //-------------------
@@ -493,7 +493,6 @@ namespace RalnoTia
     {
       int new_view;
       new_view = -1;
-      new_view = -1;
       // A view_type above 0 on the active model switches to the joint view. top_view then holds
       // the model index.
       if (dxmod.Count > 0 && dxmod[am].anim.view_type > 0)
@@ -536,7 +535,7 @@ namespace RalnoTia
     //-------------------
 
     /// \brief Funkcji stawiania markerów.
-    private void PlaceMerker(float mx, float my)
+    private void PlaceMarker(float mx, float my)
     {
       pick_source = new Vector3(mx, my, 0.0f);
       pick_direction = new Vector3(mx, my, 0.3f);
@@ -582,9 +581,9 @@ namespace RalnoTia
           p_sel = 1;	
 
         if (e.Button == MouseButtons.Left && place_merk)
-          PlaceMerker(e.X, e.Y);
+          PlaceMarker(e.X, e.Y);
 
-        // Start canmera manipulation. 
+        // Start camera manipulation. 
         previousPoint = e.Location;
         // Taking focus lets the panel receive mouse wheel events.
         this.Focus();
@@ -644,7 +643,7 @@ namespace RalnoTia
 
             // The pan is scaled by the distance and by 8 - distance / 10, kept at 1 or more so a
             // camera past distance 70 still pans with the drag.
-            camera.SetTarget(camera.target + delta1 * (float)Math.Max(1.0f, 8.0f - camera.DistanceFactor / 10.0f));
+            camera.SetTarget(camera.target + delta1 * Math.Max(1.0f, 8.0f - camera.DistanceFactor / 10.0f));
 
             SetCameraPosition();
           }
@@ -669,7 +668,7 @@ namespace RalnoTia
     /// \name Plansza do rysowania
     /// @{
 		
-    /// \brief Tworzy gridd - VertexBuffer planszy do rysunków.
+    /// \brief Tworzy grid - VertexBuffer planszy do rysunków.
     public void InitGrid(float pos_Z)
     {
       grid_Z = pos_Z;
@@ -711,7 +710,7 @@ namespace RalnoTia
       if (grid_on)
       {
         device.Transform.World = Matrix.Identity;
-        // The grid is lowered by grid_Z. PlaceMerker intersects the same plane.
+        // The grid is lowered by grid_Z. PlaceMarker intersects the same plane.
         device.Transform.World *= Matrix.Translation(new Vector3(0.0f, 0.0f, -grid_Z));
 
         device.VertexFormat = CustomVertex.PositionColored.Format;

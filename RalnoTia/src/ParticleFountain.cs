@@ -54,12 +54,12 @@ namespace RalnoTia
             ra1 = new Random();
 
             mat1 = new Material();
-            mat1.Ambient = System.Drawing.Color.FromArgb((int)20, (int)20, (int)20);
-            mat1.Diffuse = System.Drawing.Color.FromArgb((int)250, (int)250, (int)250);
+            mat1.Ambient = System.Drawing.Color.FromArgb(20, 20, 20);
+            mat1.Diffuse = System.Drawing.Color.FromArgb(250, 250, 250);
             
             mat2 = new Material();
-            mat2.Ambient = System.Drawing.Color.FromArgb((int)(20), (int)(20), (int)(20));
-            mat2.Diffuse = System.Drawing.Color.FromArgb((int)(250), (int)(250), (int)(250));
+            mat2.Ambient = System.Drawing.Color.FromArgb(20, 20, 20);
+            mat2.Diffuse = System.Drawing.Color.FromArgb(250, 250, 250);
 
             size1 = s1;
             size2 = s2;
@@ -121,7 +121,7 @@ namespace RalnoTia
                 p[p.Count - 1].speed = (dir + new Vector3((float)(2 * c) / (float)dispersion,
                     (float)(2 * d) / (float)dispersion, (float)(2 * e) / (float)dispersion)) * speed;
                 // Gravity is scaled down by 100000 per step, so fix_gravity 0 gives 0.00001 on Z.
-                p[p.Count - 1].acceleration = new Vector3(0f, 0f, gravity / (10 * 10 * 10 * 10 * 10));
+                p[p.Count - 1].acceleration = new Vector3(0f, 0f, gravity / 100000);
                 // Release delay is spread evenly across the batch: with amount 100 and delay 300,
                 // particle 50 waits 150 steps.
                 p[p.Count - 1].delay = (int)((float)i / (float)amount * delay);
@@ -148,7 +148,7 @@ namespace RalnoTia
         {
             // The caller's world matrix is kept so each sphere is offset within it and it is
             // restored after the loop.
-            Matrix temp = device.Transform.World;
+            Matrix wmat = device.Transform.World;
 
             if (spheres_generated == false)
             {
@@ -164,12 +164,12 @@ namespace RalnoTia
                 if (p[i].delay <= 0)
                 {
                     device.Transform.World = Matrix.Translation(p[i].pos);
-                    device.Transform.World *= temp;
+                    device.Transform.World *= wmat;
                     device.Material = mat1;
                     sphere[p[i].size].DrawSubset(0);
                 }
             }
-            device.Transform.World = temp;
+            device.Transform.World = wmat;
         }
 
         public void Tick(int step)
