@@ -5,10 +5,6 @@ using Microsoft.DirectX.Direct3D;
 using RalnoTia;
 using System.IO;
 
-using StreamWriter = System.IO.StreamWriter;
-using StreamReader = System.IO.StreamReader;
-using File = System.IO.File;
-
 namespace Vzorkovac
 {
 	public partial class Form1 : System.Windows.Forms.Form
