@@ -858,7 +858,7 @@ namespace Vzorkovac
             int mini = 30;
             int maxi2 = 100;
             if (maxi == 0)
-                maxi = (int)(hScrollBar10.Maximum / 2);
+                maxi = hScrollBar10.Maximum / 2;
             if (numericUpDown63.Value == 0)
                 numericUpDown63.Value = 1;
             if (idk < (int)numericUpDown63.Value)

@@ -472,7 +472,7 @@ public partial class Form1 : Form {
             spot2.actor[unc].jot.Add(dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].jo[i].trans);
 
         listBox17.Items.Add(sc.ParseFrom(m_name, false, '.', '\\') + string.Format(" ({0})", dirXPanel1.am));
-        listBox17.SelectedIndex = (int)dirXPanel1.am;
+        listBox17.SelectedIndex = dirXPanel1.am;
         checkBox24.Checked = true;
         if (m_name.Contains("furniture") && dirXPanel1.dxmod.Count > 1) checkBox24.Checked = false;
         Act_Mod.j_visible = checkBox2.Checked;
@@ -648,7 +648,7 @@ public partial class Form1 : Form {
             if (Act_Anim.Act_Aset.MS_Start() != -1 && Act_Anim.Act_Aset.MS_Start() < comboBox8.Items.Count) checkBox17.Checked = true;
             else checkBox17.Checked = false;
 
-            comboBox7.SelectedIndex = (int)Act_Anim.Act_Aset.view_type;
+            comboBox7.SelectedIndex = Act_Anim.Act_Aset.view_type;
             num_enabled = true;
             if (Act_Anim.Act_Aset.MS_Start() != -1 && Act_Anim.Act_Aset.MS_Start() < comboBox8.Items.Count) comboBox8.SelectedIndex = Act_Anim.Act_Aset.MS_Start();
             APointsRedraw();
@@ -701,11 +701,11 @@ public partial class Form1 : Form {
         if (Act_Anim.Act_Aset.name.Contains("to_")) copn = Act_Anim.Act_Aset.name.Replace("to_", "");
         Act_Anim.AddSet(copn, Act_Mod.act_ms);
         listBox18.Items.Add(copn);
-        listBox18.SelectedIndex = (int)Act_Anim.act_set;
+        listBox18.SelectedIndex = Act_Anim.act_set;
     }//button31_Click
 
     private void button32_Click(object sender, EventArgs e) {
-        Act_Anim.phase.Add(new AnimPhase((int)Act_Anim.aset.Count));
+        Act_Anim.phase.Add(new AnimPhase(Act_Anim.aset.Count));
         comboBox6.Items.Add(string.Format("p{0} ", Act_Anim.phase.Count - 1));
         Act_Anim.phase[Act_Anim.phase.Count - 1].name = "p" + (Act_Anim.phase.Count - 1);
         comboBox6.SelectedIndex = comboBox6.Items.Count - 1;
@@ -730,7 +730,7 @@ public partial class Form1 : Form {
                 if (chk != 0) {
                     // Start probabilities are scaled to percent with integer division; e.g. 1,1,1
                     // becomes 33,33,33, so the total can fall below 100.
-                    for (int j = 0; j < Act_Anim.phase[i].start_sprob.Count; j++) Act_Anim.phase[i].start_sprob[j] = (int)(Act_Anim.phase[i].start_sprob[j] * 100 / chk);
+                    for (int j = 0; j < Act_Anim.phase[i].start_sprob.Count; j++) Act_Anim.phase[i].start_sprob[j] = Act_Anim.phase[i].start_sprob[j] * 100 / chk;
                 }//if
 
                 if (Act_Anim.phase[i].name == "") Act_Anim.GenPhaseName(i);

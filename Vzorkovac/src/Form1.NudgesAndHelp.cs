@@ -257,7 +257,7 @@ namespace Vzorkovac
 
         private void numericUpDown72_ValueChanged(object sender, EventArgs e)
         {
-            anudge.force_org.X =(float)(float)numericUpDown72.Value;
+            anudge.force_org.X =(float)numericUpDown72.Value;
         }
 
         private void numericUpDown73_ValueChanged(object sender, EventArgs e)
@@ -479,7 +479,7 @@ namespace Vzorkovac
         {
             // The degree fields are turned into radians and applied while the button is held. For
             // example, 90 becomes about 1.5708.
-            dirXPanel1.OffsetAll(0, 0, 0, ((float)(float)numericUpDown72.Value / 180 * 3.14159f),
+            dirXPanel1.OffsetAll(0, 0, 0, ((float)numericUpDown72.Value / 180 * 3.14159f),
             ((float)numericUpDown73.Value / 180 * 3.14159f),
             ((float)numericUpDown74.Value / 180 * 3.14159f), comboBox27.SelectedIndex, false, false);
             hScrollBar10_Scroll(null, null);
@@ -489,7 +489,7 @@ namespace Vzorkovac
         {
             // Releasing the button applies the same offsets with the sign reversed, which undoes
             // the preview from MouseDown.
-            dirXPanel1.OffsetAll(0, 0, 0, ((float)(float)numericUpDown72.Value / 180 * -3.14159f),
+            dirXPanel1.OffsetAll(0, 0, 0, ((float)numericUpDown72.Value / 180 * -3.14159f),
             ((float)numericUpDown73.Value / 180 * -3.14159f),
             ((float)numericUpDown74.Value / 180 * -3.14159f), comboBox27.SelectedIndex, false, false);
             hScrollBar10_Scroll(null, null);

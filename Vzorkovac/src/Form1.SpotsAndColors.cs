@@ -909,7 +909,7 @@ namespace Vzorkovac
         private void comboBox16_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (lb22si != -1) 
-            { spot2.sd[lb22si].x_ray = (int)comboBox16.SelectedIndex; }
+            { spot2.sd[lb22si].x_ray = comboBox16.SelectedIndex; }
         }
         
         //------------------------------------------------------- 
