@@ -391,7 +391,6 @@ public partial class Form1 : Form {
     }//numericUpDown16_ValueChanged
 
     private void button13_Click(object sender, EventArgs e) {        
-        List<Vector3> list = new List<Vector3>();
         dirXPanel1.SaveMesh(Resp_dir, textBox4.Text, textBox5.Text);
         Act_Mod.resize = 1;
         button1_Click(null, null);
@@ -635,7 +634,6 @@ public partial class Form1 : Form {
 
     private void comboBox5_SelectedIndexChanged(object sender, EventArgs e) {
         if (listBox18.SelectedIndex != -1) {
-            int comp = dirXPanel1.am;
             label8.Text = string.Format("Sets: {0}/{1}", listBox18.SelectedIndex + 1, listBox18.Items.Count);
             Act_Anim.act_set = listBox18.SelectedIndex;
             // A model gets the new set only if it has that many sets; any other model keeps its

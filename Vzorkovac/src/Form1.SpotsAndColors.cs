@@ -831,8 +831,7 @@ namespace Vzorkovac
         {
             //experimental auto parse of all spots
 
-            string md = Resp_dir;
-            string[] names = Directory.GetFiles(md, "*.spt", System.IO.SearchOption.AllDirectories);
+            string[] names = Directory.GetFiles(Resp_dir, "*.spt", System.IO.SearchOption.AllDirectories);
 
             // Turning enable_ask off stops button88_Click from asking before it overwrites each
             // existing spot file during the batch.
