@@ -312,20 +312,20 @@ namespace Vzorkovac
 
         private void numericUpDown69_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1)
-                spot2.sd[lb22si].dtype = (int)numericUpDown69.Value;
+            if (sd_sel != -1)
+                spot2.sd[sd_sel].dtype = (int)numericUpDown69.Value;
         }
 
         private void numericUpDown70_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1)
-                spot2.sd[lb22si].dskin = (int)numericUpDown70.Value;
+            if (sd_sel != -1)
+                spot2.sd[sd_sel].dskin = (int)numericUpDown70.Value;
         }
 
         private void numericUpDown71_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1)
-                spot2.sd[lb22si].vskin = (int)numericUpDown71.Value;
+            if (sd_sel != -1)
+                spot2.sd[sd_sel].vskin = (int)numericUpDown71.Value;
         }
 
         private void button67_Click(object sender, EventArgs e)
@@ -712,10 +712,10 @@ namespace Vzorkovac
         /// </summary>
         private void button132_Click(object sender, EventArgs e)
         {
-            if (lb22si != -1)
+            if (sd_sel != -1)
             {
-                spot2.sd[lb22si].txt.Add(textBox19.Text);
-                spot2.sd[lb22si].speak.Add(comboBox2.SelectedIndex);
+                spot2.sd[sd_sel].txt.Add(textBox19.Text);
+                spot2.sd[sd_sel].speak.Add(comboBox2.SelectedIndex);
                 listBox12.Items.Add(string.Format("{0}: {1}", comboBox2.SelectedIndex, textBox19.Text));
             }
         }
@@ -732,10 +732,10 @@ namespace Vzorkovac
 
         private void button131_Click(object sender, EventArgs e)
         {
-            if ((lb22si != -1) && (listBox12.SelectedIndex != -1))
+            if ((sd_sel != -1) && (listBox12.SelectedIndex != -1))
             {
-                spot2.sd[lb22si].txt.RemoveAt(listBox12.SelectedIndex);
-                spot2.sd[lb22si].speak.RemoveAt(listBox12.SelectedIndex);
+                spot2.sd[sd_sel].txt.RemoveAt(listBox12.SelectedIndex);
+                spot2.sd[sd_sel].speak.RemoveAt(listBox12.SelectedIndex);
                 listBox12.Items.RemoveAt(listBox12.SelectedIndex);
             }
         }
@@ -744,8 +744,8 @@ namespace Vzorkovac
         {
             if (listBox12.SelectedIndex != -1)
             {
-                spot2.sd[lb22si].txt[listBox12.SelectedIndex] = textBox19.Text;
-                spot2.sd[lb22si].speak[listBox12.SelectedIndex] = comboBox2.SelectedIndex;
+                spot2.sd[sd_sel].txt[listBox12.SelectedIndex] = textBox19.Text;
+                spot2.sd[sd_sel].speak[listBox12.SelectedIndex] = comboBox2.SelectedIndex;
                 listBox12.Items[listBox12.SelectedIndex] = string.Format("{0}: {1}", comboBox2.SelectedIndex, textBox19.Text);
             }
         }
@@ -754,8 +754,8 @@ namespace Vzorkovac
         {
             if (listBox12.SelectedIndex != -1)
             {
-                textBox19.Text = spot2.sd[lb22si].txt[listBox12.SelectedIndex];
-                comboBox2.SelectedIndex = spot2.sd[lb22si].speak[listBox12.SelectedIndex];
+                textBox19.Text = spot2.sd[sd_sel].txt[listBox12.SelectedIndex];
+                comboBox2.SelectedIndex = spot2.sd[sd_sel].speak[listBox12.SelectedIndex];
             }
         }
 

@@ -23,7 +23,7 @@ namespace Vzorkovac
 		/// </summary>
 		public string Resp_dir { get { if (comboBox12.SelectedIndex != -1) return prof_dir[comboBox12.SelectedIndex]; else return " ";}
 		set { prof_dir[comboBox12.SelectedIndex] = value;}}
-		public int lb22si { get { return listBox22.SelectedIndex;} }
+		public int sd_sel { get { return listBox22.SelectedIndex;} }
 
         #region Windows automatic coding
 

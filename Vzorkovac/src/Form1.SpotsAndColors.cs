@@ -386,11 +386,11 @@ namespace Vzorkovac
         private void button89_Click(object sender, EventArgs e)
         {
         // Camera start
-            if (lb22si == -1) return;
+            if (sd_sel == -1) return;
             // The camera start is stored as angle X, angle Y and distance factor, which is the
             // form SetPolarPosition reads back in the preview.
-            spot2.sd[lb22si].cam_pos_start= new Vector3(dirXPanel1.camera.AngleX, dirXPanel1.camera.AngleY, dirXPanel1.camera.DistanceFactor);
-            spot2.sd[lb22si].cam_targ_start = dirXPanel1.camera.target;
+            spot2.sd[sd_sel].cam_pos_start= new Vector3(dirXPanel1.camera.AngleX, dirXPanel1.camera.AngleY, dirXPanel1.camera.DistanceFactor);
+            spot2.sd[sd_sel].cam_targ_start = dirXPanel1.camera.target;
             checkBox19.Checked = true;
         }
         
@@ -399,9 +399,9 @@ namespace Vzorkovac
         private void button90_Click(object sender, EventArgs e)
         {
         // Camera end
-            if (lb22si == -1) return;
-            spot2.sd[lb22si].cam_pos_end = new Vector3(dirXPanel1.camera.AngleX, dirXPanel1.camera.AngleY, dirXPanel1.camera.DistanceFactor);
-            spot2.sd[lb22si].cam_targ_end = dirXPanel1.camera.target;
+            if (sd_sel == -1) return;
+            spot2.sd[sd_sel].cam_pos_end = new Vector3(dirXPanel1.camera.AngleX, dirXPanel1.camera.AngleY, dirXPanel1.camera.DistanceFactor);
+            spot2.sd[sd_sel].cam_targ_end = dirXPanel1.camera.target;
             checkBox20.Checked = true;
         }
         
@@ -409,8 +409,8 @@ namespace Vzorkovac
 
         private void numericUpDown62_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1)
-            spot2.sd[lb22si].perspect = (float)numericUpDown62.Value;
+            if (sd_sel != -1)
+            spot2.sd[sd_sel].perspect = (float)numericUpDown62.Value;
         }
         
         //-------------------------------------------------------
@@ -691,7 +691,7 @@ namespace Vzorkovac
 
         private void listBox22_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int n = lb22si; if (n == -1) return;
+            int n = sd_sel; if (n == -1) return;
 
             numericUpDown65.Value = spot2.sd[n].time; //time 
             comboBox16.SelectedIndex = spot2.sd[n].x_ray; //x-ray
@@ -718,21 +718,21 @@ namespace Vzorkovac
 
         private void checkBox19_CheckedChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1) spot2.sd[lb22si].start_cam_on = checkBox19.Checked;
+            if (sd_sel != -1) spot2.sd[sd_sel].start_cam_on = checkBox19.Checked;
         }
 
         //-------------------------------------------------------
 
         private void checkBox20_CheckedChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1) spot2.sd[lb22si].end_cam_on = checkBox20.Checked;
+            if (sd_sel != -1) spot2.sd[sd_sel].end_cam_on = checkBox20.Checked;
         }
 
         //-------------------------------------------------------
 
         private void checkBox21_CheckedChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1) spot2.sd[lb22si].cam_locked = checkBox21.Checked;
+            if (sd_sel != -1) spot2.sd[sd_sel].cam_locked = checkBox21.Checked;
         }
         
         //-------------------------------------------------------
@@ -740,7 +740,7 @@ namespace Vzorkovac
         private void button94_Click(object sender, EventArgs e)
         {
             // preview start cam
-            int n = lb22si; if (n == -1) return;
+            int n = sd_sel; if (n == -1) return;
             // A zero target marks a camera that was never set, so no preview is shown for it.
             if (spot2.sd[n].cam_targ_start != new Vector3(0, 0, 0))
             {
@@ -756,7 +756,7 @@ namespace Vzorkovac
         private void button95_Click(object sender, EventArgs e)
         {
             // preview end cam
-            int n = lb22si; if (n == -1) return;
+            int n = sd_sel; if (n == -1) return;
             if (spot2.sd[n].cam_targ_end != new Vector3(0, 0, 0))
             {
               dirXPanel1.camera.SetTarget(spot2.sd[n].cam_targ_end);
@@ -788,7 +788,7 @@ namespace Vzorkovac
 
         private void button85_Click(object sender, EventArgs e)
         {
-            int j = lb22si; if (j == -1) return;
+            int j = sd_sel; if (j == -1) return;
 
             spot2.sd.RemoveAt(j);
             listBox22.Items.RemoveAt(j);
@@ -889,26 +889,26 @@ namespace Vzorkovac
 
         private void numericUpDown65_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1)
-            { spot2.sd[lb22si].time = (int)numericUpDown65.Value;
-              listBox22.Items[lb22si] = GetSpot2SDString(lb22si); }
+            if (sd_sel != -1)
+            { spot2.sd[sd_sel].time = (int)numericUpDown65.Value;
+              listBox22.Items[sd_sel] = GetSpot2SDString(sd_sel); }
         }
 
         //-------------------------------------------------------
 
         private void numericUpDown64_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1) 
-            { spot2.sd[lb22si].phase = (int)numericUpDown64.Value;
-              listBox22.Items[lb22si] = GetSpot2SDString(lb22si); }
+            if (sd_sel != -1) 
+            { spot2.sd[sd_sel].phase = (int)numericUpDown64.Value;
+              listBox22.Items[sd_sel] = GetSpot2SDString(sd_sel); }
         }
         
         //-------------------------------------------------------
 
         private void comboBox16_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1) 
-            { spot2.sd[lb22si].x_ray = comboBox16.SelectedIndex; }
+            if (sd_sel != -1) 
+            { spot2.sd[sd_sel].x_ray = comboBox16.SelectedIndex; }
         }
         
         //------------------------------------------------------- 
@@ -923,14 +923,14 @@ namespace Vzorkovac
         private void button93_Click(object sender, EventArgs e)
         {
             // preview animation
-            if (lb22si == -1) return;
+            if (sd_sel == -1) return;
 
             listBox17.SelectedIndex = 0;
 
-            if (comboBox6.Items.Count > spot2.sd[lb22si].phase + 1)
+            if (comboBox6.Items.Count > spot2.sd[sd_sel].phase + 1)
             {
               // Phase index p matches combo entry p+1, because entry 0 stands for phase -1.
-              comboBox6.SelectedIndex = spot2.sd[lb22si].phase + 1; // 0 -> -1
+              comboBox6.SelectedIndex = spot2.sd[sd_sel].phase + 1; // 0 -> -1
 
               button34_Click(null, null);
             }
