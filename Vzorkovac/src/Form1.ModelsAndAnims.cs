@@ -187,7 +187,7 @@ public partial class Form1 : Form {
         Vector3 nv = new Vector3(0, 0, 0);
         // Moves are turned into deltas from the last values, so child joints and meshes can be
         // shifted back by the same amount.
-        if (!cflag1 && josel != -1) {
+        if (!filling_joint && josel != -1) {
             nv.X = (float)numericUpDown1.Value - num_lastval.X;
             nv.Y = (float)numericUpDown2.Value - num_lastval.Y;
             nv.Z = (float)numericUpDown3.Value - num_lastval.Z;
@@ -243,12 +243,12 @@ public partial class Form1 : Form {
 
         // The offset is written only while an animation key point is selected, but the joint data
         // is stored either way.
-        if (!cflag1 && josel != -1) {
+        if (!filling_joint && josel != -1) {
 
             if (selected != -1) dirXPanel1.SetJOffset(josel, (float)numericUpDown7.Value, (float)numericUpDown8.Value, (float)numericUpDown9.Value);
             StoreJData();
             dirXPanel1.Render();
-        }//if !cflag1
+        }//if !filling_joint
     }//numericUpDown7_ValueChanged
 
     private void comboBox4_SelectedIndexChanged(object sender, EventArgs e) {

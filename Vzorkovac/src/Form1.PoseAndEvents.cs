@@ -91,9 +91,9 @@ namespace Vzorkovac
 
         private void checkBox10_CheckedChanged(object sender, EventArgs e)
         {
-            // cflag1 stops this handler from acting while the checkbox is being set by code.
+            // filling_joint stops this handler from acting while the checkbox is being set by code.
             // Clearing every joint first means at most one joint is fixed at a time.
-            if (!cflag1 && josel != -1)
+            if (!filling_joint && josel != -1)
             {
                 for (int i = 0; i < Act_Mod.jo.Count; i++) Act_Mod.jo[i].fix_j = false;
                 Act_Mod.jo[josel].fix_j = checkBox10.Checked;

@@ -83,7 +83,7 @@ namespace Vzorkovac {
         int selected = -1;
         int eselected = -1;
         int msselected = -1;
-        bool cflag1;
+        bool filling_joint;
         Bitmap bmp;
         Graphics g;
         List<string> adir;
@@ -114,7 +114,7 @@ namespace Vzorkovac {
             g = Graphics.FromImage(bmp);
 
             selected = -1;
-            cflag1 = false;
+            filling_joint = false;
 
             KeyPreview = true;
 
@@ -647,7 +647,7 @@ namespace Vzorkovac {
                 josel = -1;
 
             if ( josel != -1 ) {
-                cflag1 = true;
+                filling_joint = true;
 
                 num_lastval = Act_Mod.jo[josel].trans;
                 numericUpDown1.Value = Convert.ToDecimal( Act_Mod.jo[josel].trans.X );
@@ -660,7 +660,7 @@ namespace Vzorkovac {
 
                 checkBox10.Checked = Act_Mod.jo[josel].fix_j;
 
-                cflag1 = false;
+                filling_joint = false;
 
                 label1.Text = "Joint: " + Act_Mod.jo[josel].name;
                 groupBox7.Text = "Selected: " + Act_Mod.jo[josel].name;
@@ -686,13 +686,13 @@ namespace Vzorkovac {
                         // 0.2 along -X.
                         new_offs = o_pos - new_offs + Act_Mod.jo[0].offs;
                         if ( josel == 0 ) {
-                            // cflag1 is raised around the programmatic updates of the numeric
+                            // filling_joint is raised around the programmatic updates of the numeric
                             // controls, the same way SelectJoint does it.
-                            cflag1 = true;
+                            filling_joint = true;
                             numericUpDown7.Value = (decimal)new_offs.X;
                             numericUpDown8.Value = (decimal)new_offs.Y;
                             numericUpDown9.Value = (decimal)new_offs.Z;
-                            cflag1 = false;
+                            filling_joint = false;
                         }
 
                         // Only joint 0 receives the compensating offset, however many joints are
