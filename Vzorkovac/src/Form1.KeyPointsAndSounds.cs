@@ -165,60 +165,60 @@ namespace Vzorkovac
             int act_s = 0;
             bool next = true;
 
-            string x = Act_Anim.Act_Aset.name;
+            string copn = Act_Anim.Act_Aset.name;
 
             // Raises every number by one, so "walk1" becomes "walk2" and "walk9" becomes "walk10";
             // a leading zero is kept, so "walk07" becomes "walk08".
             if (Act_Anim.Act_Aset.name.Any(char.IsDigit))
             {
-                x = Act_Anim.Act_Aset.name;
-                x = RaiseNumbers(x);
+                copn = Act_Anim.Act_Aset.name;
+                copn = RaiseNumbers(copn);
                 next = false;
             }
             // Toggles the "to_" prefix: a set containing "to_" loses it, a "chat" set without it
             // gains it. The "to_" test uses the original name, while the prefix is removed from or
-            // added to x, which may already have its digits changed.
+            // added to copn, which may already have its digits changed.
             if ((Act_Anim.Act_Aset.name.Contains("to_")))
             {
-                x = x.Replace("to_", "");
+                copn = copn.Replace("to_", "");
                 next = false;
             }
             else if ((Act_Anim.Act_Aset.name.Contains("chat")) && (!Act_Anim.Act_Aset.name.Contains("to_")))
             {
-                x = "to_" + x;
+                copn = "to_" + copn;
                 next = false;
             }
             // slow becomes fast, unless a set with that fast name already exists; in that case org
             // is used.
-            if (x.Contains("slow"))
+            if (copn.Contains("slow"))
             {
-                x = x.Replace("slow", "fast");
+                copn = copn.Replace("slow", "fast");
                 for (int i = 0; i < Act_Anim.aset.Count; i++)
-                    if (Act_Anim.aset[i].name == x)
-                        x = x.Replace("fast", "org");
+                    if (Act_Anim.aset[i].name == copn)
+                        copn = copn.Replace("fast", "org");
                 next = false;
             }
 
             // From here on, only one of fast→org, hard→org and org→after applies, and only when no
             // earlier rule changed the name.
-            if ((next) && (x.Contains("fast")))
+            if ((next) && (copn.Contains("fast")))
             {
-                x = x.Replace("fast", "org");
+                copn = copn.Replace("fast", "org");
                 next = false;
             }
-            if ((next) && (x.Contains("hard")))
+            if ((next) && (copn.Contains("hard")))
             {
-                x = x.Replace("hard", "org");
+                copn = copn.Replace("hard", "org");
                 next = false;
             }
-            if ((next) && (x.Contains("org")))
+            if ((next) && (copn.Contains("org")))
             {
-                x = x.Replace("org", "after");
+                copn = copn.Replace("org", "after");
                 next = false;
             }
 
             if (next)
-                x += "2";
+                copn += "2";
 
             // The same source set index is copied in every active actor, so all of them get a set
             // with the same new name.
@@ -229,12 +229,12 @@ namespace Vzorkovac
                 if (spot2.actor[i].anim_active)
                 {
                     dirXPanel1.dxmod[i].anim.act_set = act_s;
-                    dirXPanel1.dxmod[i].anim.CopySet(x);
+                    dirXPanel1.dxmod[i].anim.CopySet(copn);
                 }
 
             // The new name is appended and selected in listBox18. This assumes listBox18 shows the
             // sets in the same order as aset, with CopySet adding at the end.
-            listBox18.Items.Add(x);
+            listBox18.Items.Add(copn);
             listBox18.SelectedIndex = listBox18.Items.Count - 1;
         }
 
@@ -350,14 +350,14 @@ namespace Vzorkovac
         {
             if (listBox4.SelectedIndex != -1)
             {
-                RalnoTia.BodyModData bmd4 = Act_Mod.bgen.bmd[listBox4.SelectedIndex];
-                if (bmd4.type == 0)
+                RalnoTia.BodyModData bmd = Act_Mod.bgen.bmd[listBox4.SelectedIndex];
+                if (bmd.type == 0)
                     numericUpDown17.Maximum = 100;
-                if (bmd4.type == 1)
-                    numericUpDown17.Maximum = Act_Mod.SubstGroupCnt(bmd4.group) - 1;
-                if (bmd4.type == 2)
-                    numericUpDown17.Maximum = Act_Mod.TextureGroupCnt(bmd4.group) - 1;
-                numericUpDown17.Value = bmd4.val;
+                if (bmd.type == 1)
+                    numericUpDown17.Maximum = Act_Mod.SubstGroupCnt(bmd.group) - 1;
+                if (bmd.type == 2)
+                    numericUpDown17.Maximum = Act_Mod.TextureGroupCnt(bmd.group) - 1;
+                numericUpDown17.Value = bmd.val;
                 groupBox13.Text = "Modyfier " + listBox4.SelectedIndex;
             }
         }

@@ -453,22 +453,22 @@ public partial class Form1 : Form {
         if (m_name.Contains(".vel")) dirXPanel1.AddMod(Resp_dir, m_name, 1);
         this.Text = m_name;
         dirXPanel1.disable_camera = false;
-        int unc;
+        int actor_ind;
         // A new actor entry is added only when models outnumber actors; otherwise the last actor
         // entry is reused.
         if (spot2.actor.Count < dirXPanel1.dxmod.Count) {
             spot2.actor.Add(new Spot2Actor());
-            unc = spot2.actor.Count - 1;
+            actor_ind = spot2.actor.Count - 1;
         }
-        else unc = dirXPanel1.dxmod.Count - 1;
+        else actor_ind = dirXPanel1.dxmod.Count - 1;
 
         // The file name comes from the active model, while the animation and joint positions come
         // from the model added last.
-        spot2.actor[unc].file = dirXPanel1.dxmod[dirXPanel1.am].fname.Replace(Resp_dir, "");
-        spot2.actor[unc].anim = dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].anim;        
-        spot2.actor[unc].jot.Clear();
+        spot2.actor[actor_ind].file = dirXPanel1.dxmod[dirXPanel1.am].fname.Replace(Resp_dir, "");
+        spot2.actor[actor_ind].anim = dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].anim;        
+        spot2.actor[actor_ind].jot.Clear();
         for (int i = 0; i < dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].jo.Count; i++) 
-            spot2.actor[unc].jot.Add(dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].jo[i].trans);
+            spot2.actor[actor_ind].jot.Add(dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].jo[i].trans);
 
         listBox17.Items.Add(sc.ParseFrom(m_name, false, '.', '\\') + string.Format(" ({0})", dirXPanel1.am));
         listBox17.SelectedIndex = dirXPanel1.am;

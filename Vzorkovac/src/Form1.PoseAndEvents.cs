@@ -271,7 +271,7 @@ namespace Vzorkovac
         private void LoadScene(string fname)
         {
             int val;
-            int x;
+            int mode;
             int ms;
             string line;
             StreamReader sr = new StreamReader(curr_dir + "\\scenes\\" + fname + ".txt");
@@ -280,9 +280,9 @@ namespace Vzorkovac
             {
                 // The ReadLine after the number moves the reader past the rest of that line, so the
                 // next read starts on a new line.
-                x = sc.ReadINumber(sr);
+                mode = sc.ReadINumber(sr);
                 sr.ReadLine();
-                if (x == 0)
+                if (mode == 0)
                 {
                     val = sc.ReadINumber(sr);
                     line = sr.ReadLine();
@@ -306,7 +306,7 @@ namespace Vzorkovac
                         }
                     }
                 }
-                if (x == 1)
+                if (mode == 1)
                 {
                     line = sr.ReadLine();
                     LoadSpot(line);
