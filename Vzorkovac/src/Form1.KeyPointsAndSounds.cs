@@ -538,7 +538,7 @@ namespace Vzorkovac
             }
             StoreJData();
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < anim_cbox.Length; i++)
                 if (anim_cbox[i].SelectedIndex != -1)
                     if (checkb[i].Checked)
                     {
@@ -567,7 +567,7 @@ namespace Vzorkovac
             Random r = new Random();
             Microsoft.DirectX.Vector3 chv = new Microsoft.DirectX.Vector3();
             float mv = (float)numericUpDown51.Value;
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < anim_cbox.Length; i++)
             {
                 if (anim_cbox[i].SelectedIndex != -1)
                 {

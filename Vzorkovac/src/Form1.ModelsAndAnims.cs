@@ -271,7 +271,7 @@ public partial class Form1 : Form {
             for (int i = 0; i < Act_Anim.Act_Aset.apoint.Count; i++)
                 if (Math.Abs(hScrollBar10.Value - Act_Anim.GetAPointFrame(i)) < 5) selected = i;
 
-            for (int i = 0; i < 6; i++) Anim_CBox(anim_cbox[i], null);
+            for (int i = 0; i < anim_cbox.Length; i++) Anim_CBox(anim_cbox[i], null);
 
             num_enabled = false;
             textBox1.Text = Act_Mod.anim_file;

@@ -147,7 +147,7 @@ namespace Vzorkovac
                         min = Act_Anim.Act_Aset.apoint[selected].frame - Act_Anim.Act_Aset.apoint[i].frame;
                     }
                 // Only the ticked slots of the six joint slots take the earlier pose.
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < anim_cbox.Length; i++)
                     if (checkb[i].Checked && anim_cbox[i].SelectedIndex != -1)
                     {
                         actual = anim_cbox[i].SelectedIndex;
@@ -157,7 +157,7 @@ namespace Vzorkovac
                 // The new angles are stored before the slot controls are refreshed, so the refresh
                 // shows the stored values.
                 StoreJData();
-                for (int i = 0; i < 6; i++) if (anim_cbox[i].SelectedIndex!=-1) Anim_CBox(anim_cbox[i], null);
+                for (int i = 0; i < anim_cbox.Length; i++) if (anim_cbox[i].SelectedIndex!=-1) Anim_CBox(anim_cbox[i], null);
                 dirXPanel1.Render();
             }
         }
@@ -167,14 +167,14 @@ namespace Vzorkovac
             // This requires a pose copied earlier (stored_st) and a selected keyframe.
             if (stored_st && selected > -1)
             {
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < anim_cbox.Length; i++)
                     if (checkb[i].Checked && anim_cbox[i].SelectedIndex != -1)
                     {
                         dirXPanel1.SetJAngle(anim_cbox[i].SelectedIndex, st.rot[anim_cbox[i].SelectedIndex]);
                         dirXPanel1.SetJOffset(anim_cbox[i].SelectedIndex, st.offs[anim_cbox[i].SelectedIndex]); 
                     }                
                 StoreJData();
-                for (int i = 0; i < 6; i++) if (anim_cbox[i].SelectedIndex != -1) Anim_CBox(anim_cbox[i], null);
+                for (int i = 0; i < anim_cbox.Length; i++) if (anim_cbox[i].SelectedIndex != -1) Anim_CBox(anim_cbox[i], null);
                 dirXPanel1.Render();
             }
         }
@@ -183,7 +183,7 @@ namespace Vzorkovac
         {//FIX ORIENTATION 5
             int actual = -1;
             // If several slots are ticked, the last ticked slot decides the joint.
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < anim_cbox.Length; i++)
                 if (checkb[i].Checked) actual = anim_cbox[i].SelectedIndex;
             if (actual != -1) FixJoint(actual);
         }
@@ -221,7 +221,7 @@ namespace Vzorkovac
             dirXPanel1.SetJOffset(0, v1.X, v1.Y, v1.Z);
             StoreJData();
             // All six slots are refreshed, because moving the root changes every joint shown.
-            for (int i = 0; i < 6; i++) Anim_CBox(anim_cbox[i], null);
+            for (int i = 0; i < anim_cbox.Length; i++) Anim_CBox(anim_cbox[i], null);
             dirXPanel1.Render();
         }
 
@@ -431,8 +431,8 @@ namespace Vzorkovac
             int a = listBox3.SelectedIndex;
             int b = 0;
             // The current slider values are saved as the config before the slots are cleared.
-            for (int i = 0; i < 6; i++) anim_config[i] = new Vector3(anim_sbar[i * 3].Value, anim_sbar[i * 3 + 1].Value, anim_sbar[i * 3 + 2].Value);
-            for (int i = 0; i < 6; i++) anim_cbox[i].SelectedIndex = -1;
+            for (int i = 0; i < anim_config.Length; i++) anim_config[i] = new Vector3(anim_sbar[i * 3].Value, anim_sbar[i * 3 + 1].Value, anim_sbar[i * 3 + 2].Value);
+            for (int i = 0; i < anim_cbox.Length; i++) anim_cbox[i].SelectedIndex = -1;
             if (a != -1 && dirXPanel1.am!=-1)
             {
                 DirXModel m = Act_Mod;
@@ -443,14 +443,14 @@ namespace Vzorkovac
                         b++;
                         // After the first match, the remaining slots are cleared, so no joint from
                         // an earlier group stays in a slot.
-                        if (b == 1) for (int j = 1; j < 6; j++) anim_cbox[j].SelectedIndex = -1;
+                        if (b == 1) for (int j = 1; j < anim_cbox.Length; j++) anim_cbox[j].SelectedIndex = -1;
                     }
             }
             else if (dirXPanel1.am!=-1)
             {
                 // With no group chosen, the slots show the first six joints, or fewer if the model
                 // has fewer.
-                for (int i = 0; i < 6; i++) if (i< Act_Mod.jo.Count)
+                for (int i = 0; i < anim_cbox.Length; i++) if (i< Act_Mod.jo.Count)
                     anim_cbox[i].SelectedIndex = i;
             }
         }
@@ -470,7 +470,7 @@ namespace Vzorkovac
 
         private void button5_Click(object sender, EventArgs e)
         {//ALL ORIGIN ORIENTATION
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < anim_cbox.Length; i++)
                 if (anim_cbox[i].SelectedIndex != -1)
                 {
                     anim_sbar[i * 3].Value = 0;
@@ -567,30 +567,30 @@ namespace Vzorkovac
                         dirXPanel1.SetJOffset(i, st.offs[i].X, st.offs[i].Y, st.offs[i].Z);
                     }
                 StoreJData();
-                for (int i = 0; i < 6; i++) Anim_CBox(anim_cbox[i], null);
+                for (int i = 0; i < anim_cbox.Length; i++) Anim_CBox(anim_cbox[i], null);
                 dirXPanel1.Render();
             }
         }
         private void button14_Click(object sender, EventArgs e)
         {//SETCONFIG
-            for (int i = 0; i < 6; i++) anim_config[i] = new Vector3(anim_sbar[i * 3].Value, anim_sbar[i * 3 + 1].Value, anim_sbar[i * 3 + 2].Value);
+            for (int i = 0; i < anim_config.Length; i++) anim_config[i] = new Vector3(anim_sbar[i * 3].Value, anim_sbar[i * 3 + 1].Value, anim_sbar[i * 3 + 2].Value);
         }
 
         private void button15_Click(object sender, EventArgs e)
         {//LSET CONFIG
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < anim_config.Length; i++)
             {
                 anim_sbar[i * 3].Value = (int)anim_config[i].X;
                 anim_sbar[i * 3 + 1].Value = (int)anim_config[i].Y;
                 anim_sbar[i * 3 + 2].Value = (int)anim_config[i].Z;
             }
-            for (int i = 0; i < 18; i++) Anim_HScrollBar(anim_sbar[i], null);
+            for (int i = 0; i < anim_sbar.Length; i++) Anim_HScrollBar(anim_sbar[i], null);
 
         }
 
         private void button16_Click(object sender, EventArgs e)
         {//LSET CONFIG
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < anim_config.Length; i++)
             {
                 // This is the mirrored variant: X and Z are negated and Y is kept, so an angle
                 // config of (30, 10, -20) loads as (-30, 10, 20).
@@ -598,7 +598,7 @@ namespace Vzorkovac
                 anim_sbar[i * 3 + 1].Value = (int)anim_config[i].Y;
                 anim_sbar[i * 3 + 2].Value = -(int)anim_config[i].Z;
             }
-            for (int i = 0; i < 18; i++) Anim_HScrollBar(anim_sbar[i], null);
+            for (int i = 0; i < anim_sbar.Length; i++) Anim_HScrollBar(anim_sbar[i], null);
         }
 
         private void button17_Click(object sender, EventArgs e)

@@ -341,7 +341,7 @@ namespace Vzorkovac
             // the new pose.
             StoreJData();
 
-            for (int i = 0; i < 6; i++) Anim_CBox(anim_cbox[i],null);
+            for (int i = 0; i < anim_cbox.Length; i++) Anim_CBox(anim_cbox[i],null);
                       
             dirXPanel1.Render();
         }

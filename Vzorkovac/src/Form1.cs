@@ -143,7 +143,7 @@ namespace Vzorkovac {
             if (comboBox12.Items.Count > 0)
                 comboBox12.SelectedIndex = 0;                
     
-            for (int i = 0; i < 6; ++i) {
+            for (int i = 0; i < anim_cbox.Length; ++i) {
                 anim_cbox[i] = new ComboBox();
                 anim_cbox[i].DropDownStyle = ComboBoxStyle.DropDownList;
                 anim_cbox[i].Name = "cb" + i;
@@ -392,7 +392,7 @@ namespace Vzorkovac {
 
             DirXModel dm = Act_Mod;
 
-            for ( int i = 0; i < 6; ++i ) {
+            for ( int i = 0; i < anim_cbox.Length; ++i ) {
                 anim_cbox[i].Items.Clear();
                 for ( int j = 0; j < dm.jo.Count; ++j )
                     anim_cbox[i].Items.Add( dm.jo[j].name );
@@ -627,7 +627,7 @@ namespace Vzorkovac {
                 // choice in slot 0 fills the other slots. Choosing joint 4 puts joints 5 to 9 in
                 // slots 1 to 5, stopping at the joint count.
                 if ( (cbsel == 0)&&(e != null ) ) {
-                    for ( int j = 1; j < 6; ++j )
+                    for ( int j = 1; j < anim_cbox.Length; ++j )
                         if ( anim_cbox[0].SelectedIndex + j < Act_Mod.jo.Count )
                             anim_cbox[j].SelectedIndex = anim_cbox[0].SelectedIndex + j;
                      // Setting the other slots ran this handler again for each of them and changed
@@ -844,7 +844,7 @@ namespace Vzorkovac {
             // The Anim_CBox calls pass a null e, so the slots are refreshed from the current pose
             // without cascading to the other slots or storing data.
             anim_hbar_enabled = false;
-            for ( int i = 0; i < 6; ++i )
+            for ( int i = 0; i < anim_cbox.Length; ++i )
                 Anim_CBox( anim_cbox[i], null );
 
             anim_hbar_enabled = true;
