@@ -37,7 +37,7 @@ public partial class Form1 : Form {
         g.Clear(Color.White);
 
         // Each pixel column gets one colour; later checks override earlier ones, so priority runs
-        // events, then sound changes, then other models' key points, then this model's key points.
+        // events, then mesh set changes, then other models' key points, then this model's key points.
         for (int j = 0; j < pictureBox1.Width; j++) {
             pc = Color.White;
 
@@ -57,7 +57,7 @@ public partial class Form1 : Form {
             for (int k = 0; k < Act_Anim.Act_Aset.change_ms.Count; k++)
                 if (Math.Abs(x - Act_Anim.Act_Aset.change_ms[k].frame) < 3) ni = k;
 
-            // Uses the same colours as events, so a sound change and an event look alike on the
+            // Uses the same colours as events, so a mesh set change and an event look alike on the
             // strip.
             if (ni == msselected && ni != -1) pc = Color.FromArgb(160, 175, 50);
             if (ni != msselected && ni != -1) pc = Color.FromArgb(100, 110, 20);
@@ -278,7 +278,7 @@ public partial class Form1 : Form {
             num_enabled = true;
             hScrollBar10_Scroll(sender, null);
 
-            // A stored sound-change index past the end of comboBox8 is reset to -1 rather than
+            // A stored mesh set index past the end of comboBox8 is reset to -1 rather than
             // selected.
             if (Act_Mod.act_ms != -1)
                 if (Act_Mod.act_ms < comboBox8.Items.Count) comboBox8.SelectedIndex = Act_Mod.act_ms; else Act_Mod.act_ms = -1;
