@@ -83,7 +83,7 @@ namespace Vzorkovac {
         int selected = -1;
         int eselected = -1;
         int msselected = -1;
-        bool cflag1;
+        bool filling_joint;
         Bitmap bmp;
         Graphics g;
         List<string> adir;
@@ -114,7 +114,7 @@ namespace Vzorkovac {
             g = Graphics.FromImage(bmp);
 
             selected = -1;
-            cflag1 = false;
+            filling_joint = false;
 
             KeyPreview = true;
 
@@ -143,7 +143,7 @@ namespace Vzorkovac {
             if (comboBox12.Items.Count > 0)
                 comboBox12.SelectedIndex = 0;                
     
-            for (int i = 0; i < 6; ++i) {
+            for (int i = 0; i < anim_cbox.Length; ++i) {
                 anim_cbox[i] = new ComboBox();
                 anim_cbox[i].DropDownStyle = ComboBoxStyle.DropDownList;
                 anim_cbox[i].Name = "cb" + i;
@@ -392,7 +392,7 @@ namespace Vzorkovac {
 
             DirXModel dm = Act_Mod;
 
-            for ( int i = 0; i < 6; ++i ) {
+            for ( int i = 0; i < anim_cbox.Length; ++i ) {
                 anim_cbox[i].Items.Clear();
                 for ( int j = 0; j < dm.jo.Count; ++j )
                     anim_cbox[i].Items.Add( dm.jo[j].name );
@@ -627,7 +627,7 @@ namespace Vzorkovac {
                 // choice in slot 0 fills the other slots. Choosing joint 4 puts joints 5 to 9 in
                 // slots 1 to 5, stopping at the joint count.
                 if ( (cbsel == 0)&&(e != null ) ) {
-                    for ( int j = 1; j < 6; ++j )
+                    for ( int j = 1; j < anim_cbox.Length; ++j )
                         if ( anim_cbox[0].SelectedIndex + j < Act_Mod.jo.Count )
                             anim_cbox[j].SelectedIndex = anim_cbox[0].SelectedIndex + j;
                      // Setting the other slots ran this handler again for each of them and changed
@@ -647,7 +647,7 @@ namespace Vzorkovac {
                 josel = -1;
 
             if ( josel != -1 ) {
-                cflag1 = true;
+                filling_joint = true;
 
                 num_lastval = Act_Mod.jo[josel].trans;
                 numericUpDown1.Value = Convert.ToDecimal( Act_Mod.jo[josel].trans.X );
@@ -660,7 +660,7 @@ namespace Vzorkovac {
 
                 checkBox10.Checked = Act_Mod.jo[josel].fix_j;
 
-                cflag1 = false;
+                filling_joint = false;
 
                 label1.Text = "Joint: " + Act_Mod.jo[josel].name;
                 groupBox7.Text = "Selected: " + Act_Mod.jo[josel].name;
@@ -686,13 +686,13 @@ namespace Vzorkovac {
                         // 0.2 along -X.
                         new_offs = o_pos - new_offs + Act_Mod.jo[0].offs;
                         if ( josel == 0 ) {
-                            // cflag1 is raised around the programmatic updates of the numeric
+                            // filling_joint is raised around the programmatic updates of the numeric
                             // controls, the same way SelectJoint does it.
-                            cflag1 = true;
+                            filling_joint = true;
                             numericUpDown7.Value = (decimal)new_offs.X;
                             numericUpDown8.Value = (decimal)new_offs.Y;
                             numericUpDown9.Value = (decimal)new_offs.Z;
-                            cflag1 = false;
+                            filling_joint = false;
                         }
 
                         // Only joint 0 receives the compensating offset, however many joints are
@@ -844,7 +844,7 @@ namespace Vzorkovac {
             // The Anim_CBox calls pass a null e, so the slots are refreshed from the current pose
             // without cascading to the other slots or storing data.
             anim_hbar_enabled = false;
-            for ( int i = 0; i < 6; ++i )
+            for ( int i = 0; i < anim_cbox.Length; ++i )
                 Anim_CBox( anim_cbox[i], null );
 
             anim_hbar_enabled = true;

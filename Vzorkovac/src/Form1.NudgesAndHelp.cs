@@ -5,10 +5,6 @@ using Microsoft.DirectX.Direct3D;
 using RalnoTia;
 using System.IO;
 
-using StreamWriter = System.IO.StreamWriter;
-using StreamReader = System.IO.StreamReader;
-using File = System.IO.File;
-
 namespace Vzorkovac
 {
 	public partial class Form1 : System.Windows.Forms.Form
@@ -27,7 +23,7 @@ namespace Vzorkovac
 		/// </summary>
 		public string Resp_dir { get { if (comboBox12.SelectedIndex != -1) return prof_dir[comboBox12.SelectedIndex]; else return " ";}
 		set { prof_dir[comboBox12.SelectedIndex] = value;}}
-		public int lb22si { get { return listBox22.SelectedIndex;} }
+		public int sd_sel { get { return listBox22.SelectedIndex;} }
 
         #region Windows automatic coding
 
@@ -261,7 +257,7 @@ namespace Vzorkovac
 
         private void numericUpDown72_ValueChanged(object sender, EventArgs e)
         {
-            anudge.force_org.X =(float)(float)numericUpDown72.Value;
+            anudge.force_org.X =(float)numericUpDown72.Value;
         }
 
         private void numericUpDown73_ValueChanged(object sender, EventArgs e)
@@ -483,7 +479,7 @@ namespace Vzorkovac
         {
             // The degree fields are turned into radians and applied while the button is held. For
             // example, 90 becomes about 1.5708.
-            dirXPanel1.OffsetAll(0, 0, 0, ((float)(float)numericUpDown72.Value / 180 * 3.14159f),
+            dirXPanel1.OffsetAll(0, 0, 0, ((float)numericUpDown72.Value / 180 * 3.14159f),
             ((float)numericUpDown73.Value / 180 * 3.14159f),
             ((float)numericUpDown74.Value / 180 * 3.14159f), comboBox27.SelectedIndex, false, false);
             hScrollBar10_Scroll(null, null);
@@ -493,7 +489,7 @@ namespace Vzorkovac
         {
             // Releasing the button applies the same offsets with the sign reversed, which undoes
             // the preview from MouseDown.
-            dirXPanel1.OffsetAll(0, 0, 0, ((float)(float)numericUpDown72.Value / 180 * -3.14159f),
+            dirXPanel1.OffsetAll(0, 0, 0, ((float)numericUpDown72.Value / 180 * -3.14159f),
             ((float)numericUpDown73.Value / 180 * -3.14159f),
             ((float)numericUpDown74.Value / 180 * -3.14159f), comboBox27.SelectedIndex, false, false);
             hScrollBar10_Scroll(null, null);

@@ -37,7 +37,7 @@ public partial class Form1 : Form {
         g.Clear(Color.White);
 
         // Each pixel column gets one colour; later checks override earlier ones, so priority runs
-        // events, then sound changes, then other models' key points, then this model's key points.
+        // events, then mesh set changes, then other models' key points, then this model's key points.
         for (int j = 0; j < pictureBox1.Width; j++) {
             pc = Color.White;
 
@@ -57,7 +57,7 @@ public partial class Form1 : Form {
             for (int k = 0; k < Act_Anim.Act_Aset.change_ms.Count; k++)
                 if (Math.Abs(x - Act_Anim.Act_Aset.change_ms[k].frame) < 3) ni = k;
 
-            // Uses the same colours as events, so a sound change and an event look alike on the
+            // Uses the same colours as events, so a mesh set change and an event look alike on the
             // strip.
             if (ni == msselected && ni != -1) pc = Color.FromArgb(160, 175, 50);
             if (ni != msselected && ni != -1) pc = Color.FromArgb(100, 110, 20);
@@ -187,7 +187,7 @@ public partial class Form1 : Form {
         Vector3 nv = new Vector3(0, 0, 0);
         // Moves are turned into deltas from the last values, so child joints and meshes can be
         // shifted back by the same amount.
-        if (!cflag1 && josel != -1) {
+        if (!filling_joint && josel != -1) {
             nv.X = (float)numericUpDown1.Value - num_lastval.X;
             nv.Y = (float)numericUpDown2.Value - num_lastval.Y;
             nv.Z = (float)numericUpDown3.Value - num_lastval.Z;
@@ -243,12 +243,12 @@ public partial class Form1 : Form {
 
         // The offset is written only while an animation key point is selected, but the joint data
         // is stored either way.
-        if (!cflag1 && josel != -1) {
+        if (!filling_joint && josel != -1) {
 
             if (selected != -1) dirXPanel1.SetJOffset(josel, (float)numericUpDown7.Value, (float)numericUpDown8.Value, (float)numericUpDown9.Value);
             StoreJData();
             dirXPanel1.Render();
-        }//if !cflag1
+        }//if !filling_joint
     }//numericUpDown7_ValueChanged
 
     private void comboBox4_SelectedIndexChanged(object sender, EventArgs e) {
@@ -271,14 +271,14 @@ public partial class Form1 : Form {
             for (int i = 0; i < Act_Anim.Act_Aset.apoint.Count; i++)
                 if (Math.Abs(hScrollBar10.Value - Act_Anim.GetAPointFrame(i)) < 5) selected = i;
 
-            for (int i = 0; i < 6; i++) Anim_CBox(anim_cbox[i], null);
+            for (int i = 0; i < anim_cbox.Length; i++) Anim_CBox(anim_cbox[i], null);
 
             num_enabled = false;
             textBox1.Text = Act_Mod.anim_file;
             num_enabled = true;
             hScrollBar10_Scroll(sender, null);
 
-            // A stored sound-change index past the end of comboBox8 is reset to -1 rather than
+            // A stored mesh set index past the end of comboBox8 is reset to -1 rather than
             // selected.
             if (Act_Mod.act_ms != -1)
                 if (Act_Mod.act_ms < comboBox8.Items.Count) comboBox8.SelectedIndex = Act_Mod.act_ms; else Act_Mod.act_ms = -1;
@@ -391,7 +391,6 @@ public partial class Form1 : Form {
     }//numericUpDown16_ValueChanged
 
     private void button13_Click(object sender, EventArgs e) {        
-        List<Vector3> list = new List<Vector3>();
         dirXPanel1.SaveMesh(Resp_dir, textBox4.Text, textBox5.Text);
         Act_Mod.resize = 1;
         button1_Click(null, null);
@@ -454,25 +453,25 @@ public partial class Form1 : Form {
         if (m_name.Contains(".vel")) dirXPanel1.AddMod(Resp_dir, m_name, 1);
         this.Text = m_name;
         dirXPanel1.disable_camera = false;
-        int unc;
+        int actor_ind;
         // A new actor entry is added only when models outnumber actors; otherwise the last actor
         // entry is reused.
         if (spot2.actor.Count < dirXPanel1.dxmod.Count) {
             spot2.actor.Add(new Spot2Actor());
-            unc = spot2.actor.Count - 1;
+            actor_ind = spot2.actor.Count - 1;
         }
-        else unc = dirXPanel1.dxmod.Count - 1;
+        else actor_ind = dirXPanel1.dxmod.Count - 1;
 
         // The file name comes from the active model, while the animation and joint positions come
         // from the model added last.
-        spot2.actor[unc].file = dirXPanel1.dxmod[dirXPanel1.am].fname.Replace(Resp_dir, "");
-        spot2.actor[unc].anim = dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].anim;        
-        spot2.actor[unc].jot.Clear();
+        spot2.actor[actor_ind].file = dirXPanel1.dxmod[dirXPanel1.am].fname.Replace(Resp_dir, "");
+        spot2.actor[actor_ind].anim = dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].anim;        
+        spot2.actor[actor_ind].jot.Clear();
         for (int i = 0; i < dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].jo.Count; i++) 
-            spot2.actor[unc].jot.Add(dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].jo[i].trans);
+            spot2.actor[actor_ind].jot.Add(dirXPanel1.dxmod[dirXPanel1.dxmod.Count - 1].jo[i].trans);
 
         listBox17.Items.Add(sc.ParseFrom(m_name, false, '.', '\\') + string.Format(" ({0})", dirXPanel1.am));
-        listBox17.SelectedIndex = (int)dirXPanel1.am;
+        listBox17.SelectedIndex = dirXPanel1.am;
         checkBox24.Checked = true;
         if (m_name.Contains("furniture") && dirXPanel1.dxmod.Count > 1) checkBox24.Checked = false;
         Act_Mod.j_visible = checkBox2.Checked;
@@ -635,7 +634,6 @@ public partial class Form1 : Form {
 
     private void comboBox5_SelectedIndexChanged(object sender, EventArgs e) {
         if (listBox18.SelectedIndex != -1) {
-            int comp = dirXPanel1.am;
             label8.Text = string.Format("Sets: {0}/{1}", listBox18.SelectedIndex + 1, listBox18.Items.Count);
             Act_Anim.act_set = listBox18.SelectedIndex;
             // A model gets the new set only if it has that many sets; any other model keeps its
@@ -648,7 +646,7 @@ public partial class Form1 : Form {
             if (Act_Anim.Act_Aset.MS_Start() != -1 && Act_Anim.Act_Aset.MS_Start() < comboBox8.Items.Count) checkBox17.Checked = true;
             else checkBox17.Checked = false;
 
-            comboBox7.SelectedIndex = (int)Act_Anim.Act_Aset.view_type;
+            comboBox7.SelectedIndex = Act_Anim.Act_Aset.view_type;
             num_enabled = true;
             if (Act_Anim.Act_Aset.MS_Start() != -1 && Act_Anim.Act_Aset.MS_Start() < comboBox8.Items.Count) comboBox8.SelectedIndex = Act_Anim.Act_Aset.MS_Start();
             APointsRedraw();
@@ -701,11 +699,11 @@ public partial class Form1 : Form {
         if (Act_Anim.Act_Aset.name.Contains("to_")) copn = Act_Anim.Act_Aset.name.Replace("to_", "");
         Act_Anim.AddSet(copn, Act_Mod.act_ms);
         listBox18.Items.Add(copn);
-        listBox18.SelectedIndex = (int)Act_Anim.act_set;
+        listBox18.SelectedIndex = Act_Anim.act_set;
     }//button31_Click
 
     private void button32_Click(object sender, EventArgs e) {
-        Act_Anim.phase.Add(new AnimPhase((int)Act_Anim.aset.Count));
+        Act_Anim.phase.Add(new AnimPhase(Act_Anim.aset.Count));
         comboBox6.Items.Add(string.Format("p{0} ", Act_Anim.phase.Count - 1));
         Act_Anim.phase[Act_Anim.phase.Count - 1].name = "p" + (Act_Anim.phase.Count - 1);
         comboBox6.SelectedIndex = comboBox6.Items.Count - 1;
@@ -730,7 +728,7 @@ public partial class Form1 : Form {
                 if (chk != 0) {
                     // Start probabilities are scaled to percent with integer division; e.g. 1,1,1
                     // becomes 33,33,33, so the total can fall below 100.
-                    for (int j = 0; j < Act_Anim.phase[i].start_sprob.Count; j++) Act_Anim.phase[i].start_sprob[j] = (int)(Act_Anim.phase[i].start_sprob[j] * 100 / chk);
+                    for (int j = 0; j < Act_Anim.phase[i].start_sprob.Count; j++) Act_Anim.phase[i].start_sprob[j] = Act_Anim.phase[i].start_sprob[j] * 100 / chk;
                 }//if
 
                 if (Act_Anim.phase[i].name == "") Act_Anim.GenPhaseName(i);

@@ -165,60 +165,60 @@ namespace Vzorkovac
             int act_s = 0;
             bool next = true;
 
-            string x = Act_Anim.Act_Aset.name;
+            string copn = Act_Anim.Act_Aset.name;
 
             // Raises every number by one, so "walk1" becomes "walk2" and "walk9" becomes "walk10";
             // a leading zero is kept, so "walk07" becomes "walk08".
             if (Act_Anim.Act_Aset.name.Any(char.IsDigit))
             {
-                x = Act_Anim.Act_Aset.name;
-                x = RaiseNumbers(x);
+                copn = Act_Anim.Act_Aset.name;
+                copn = RaiseNumbers(copn);
                 next = false;
             }
             // Toggles the "to_" prefix: a set containing "to_" loses it, a "chat" set without it
             // gains it. The "to_" test uses the original name, while the prefix is removed from or
-            // added to x, which may already have its digits changed.
+            // added to copn, which may already have its digits changed.
             if ((Act_Anim.Act_Aset.name.Contains("to_")))
             {
-                x = x.Replace("to_", "");
+                copn = copn.Replace("to_", "");
                 next = false;
             }
             else if ((Act_Anim.Act_Aset.name.Contains("chat")) && (!Act_Anim.Act_Aset.name.Contains("to_")))
             {
-                x = "to_" + x;
+                copn = "to_" + copn;
                 next = false;
             }
             // slow becomes fast, unless a set with that fast name already exists; in that case org
             // is used.
-            if (x.Contains("slow"))
+            if (copn.Contains("slow"))
             {
-                x = x.Replace("slow", "fast");
+                copn = copn.Replace("slow", "fast");
                 for (int i = 0; i < Act_Anim.aset.Count; i++)
-                    if (Act_Anim.aset[i].name == x)
-                        x = x.Replace("fast", "org");
+                    if (Act_Anim.aset[i].name == copn)
+                        copn = copn.Replace("fast", "org");
                 next = false;
             }
 
             // From here on, only one of fast→org, hard→org and org→after applies, and only when no
             // earlier rule changed the name.
-            if ((next) && (x.Contains("fast")))
+            if ((next) && (copn.Contains("fast")))
             {
-                x = x.Replace("fast", "org");
+                copn = copn.Replace("fast", "org");
                 next = false;
             }
-            if ((next) && (x.Contains("hard")))
+            if ((next) && (copn.Contains("hard")))
             {
-                x = x.Replace("hard", "org");
+                copn = copn.Replace("hard", "org");
                 next = false;
             }
-            if ((next) && (x.Contains("org")))
+            if ((next) && (copn.Contains("org")))
             {
-                x = x.Replace("org", "after");
+                copn = copn.Replace("org", "after");
                 next = false;
             }
 
             if (next)
-                x += "2";
+                copn += "2";
 
             // The same source set index is copied in every active actor, so all of them get a set
             // with the same new name.
@@ -229,12 +229,12 @@ namespace Vzorkovac
                 if (spot2.actor[i].anim_active)
                 {
                     dirXPanel1.dxmod[i].anim.act_set = act_s;
-                    dirXPanel1.dxmod[i].anim.CopySet(x);
+                    dirXPanel1.dxmod[i].anim.CopySet(copn);
                 }
 
             // The new name is appended and selected in listBox18. This assumes listBox18 shows the
             // sets in the same order as aset, with CopySet adding at the end.
-            listBox18.Items.Add(x);
+            listBox18.Items.Add(copn);
             listBox18.SelectedIndex = listBox18.Items.Count - 1;
         }
 
@@ -312,20 +312,20 @@ namespace Vzorkovac
 
         private void numericUpDown69_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1)
-                spot2.sd[lb22si].dtype = (int)numericUpDown69.Value;
+            if (sd_sel != -1)
+                spot2.sd[sd_sel].dtype = (int)numericUpDown69.Value;
         }
 
         private void numericUpDown70_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1)
-                spot2.sd[lb22si].dskin = (int)numericUpDown70.Value;
+            if (sd_sel != -1)
+                spot2.sd[sd_sel].dskin = (int)numericUpDown70.Value;
         }
 
         private void numericUpDown71_ValueChanged(object sender, EventArgs e)
         {
-            if (lb22si != -1)
-                spot2.sd[lb22si].vskin = (int)numericUpDown71.Value;
+            if (sd_sel != -1)
+                spot2.sd[sd_sel].vskin = (int)numericUpDown71.Value;
         }
 
         private void button67_Click(object sender, EventArgs e)
@@ -350,14 +350,14 @@ namespace Vzorkovac
         {
             if (listBox4.SelectedIndex != -1)
             {
-                RalnoTia.BodyModData bmd4 = Act_Mod.bgen.bmd[listBox4.SelectedIndex];
-                if (bmd4.type == 0)
+                RalnoTia.BodyModData bmd = Act_Mod.bgen.bmd[listBox4.SelectedIndex];
+                if (bmd.type == 0)
                     numericUpDown17.Maximum = 100;
-                if (bmd4.type == 1)
-                    numericUpDown17.Maximum = Act_Mod.SubstGroupCnt(bmd4.group) - 1;
-                if (bmd4.type == 2)
-                    numericUpDown17.Maximum = Act_Mod.TextureGroupCnt(bmd4.group) - 1;
-                numericUpDown17.Value = bmd4.val;
+                if (bmd.type == 1)
+                    numericUpDown17.Maximum = Act_Mod.SubstGroupCnt(bmd.group) - 1;
+                if (bmd.type == 2)
+                    numericUpDown17.Maximum = Act_Mod.TextureGroupCnt(bmd.group) - 1;
+                numericUpDown17.Value = bmd.val;
                 groupBox13.Text = "Modyfier " + listBox4.SelectedIndex;
             }
         }
@@ -538,7 +538,7 @@ namespace Vzorkovac
             }
             StoreJData();
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < anim_cbox.Length; i++)
                 if (anim_cbox[i].SelectedIndex != -1)
                     if (checkb[i].Checked)
                     {
@@ -567,7 +567,7 @@ namespace Vzorkovac
             Random r = new Random();
             Microsoft.DirectX.Vector3 chv = new Microsoft.DirectX.Vector3();
             float mv = (float)numericUpDown51.Value;
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < anim_cbox.Length; i++)
             {
                 if (anim_cbox[i].SelectedIndex != -1)
                 {
@@ -712,10 +712,10 @@ namespace Vzorkovac
         /// </summary>
         private void button132_Click(object sender, EventArgs e)
         {
-            if (lb22si != -1)
+            if (sd_sel != -1)
             {
-                spot2.sd[lb22si].txt.Add(textBox19.Text);
-                spot2.sd[lb22si].speak.Add(comboBox2.SelectedIndex);
+                spot2.sd[sd_sel].txt.Add(textBox19.Text);
+                spot2.sd[sd_sel].speak.Add(comboBox2.SelectedIndex);
                 listBox12.Items.Add(string.Format("{0}: {1}", comboBox2.SelectedIndex, textBox19.Text));
             }
         }
@@ -732,10 +732,10 @@ namespace Vzorkovac
 
         private void button131_Click(object sender, EventArgs e)
         {
-            if ((lb22si != -1) && (listBox12.SelectedIndex != -1))
+            if ((sd_sel != -1) && (listBox12.SelectedIndex != -1))
             {
-                spot2.sd[lb22si].txt.RemoveAt(listBox12.SelectedIndex);
-                spot2.sd[lb22si].speak.RemoveAt(listBox12.SelectedIndex);
+                spot2.sd[sd_sel].txt.RemoveAt(listBox12.SelectedIndex);
+                spot2.sd[sd_sel].speak.RemoveAt(listBox12.SelectedIndex);
                 listBox12.Items.RemoveAt(listBox12.SelectedIndex);
             }
         }
@@ -744,8 +744,8 @@ namespace Vzorkovac
         {
             if (listBox12.SelectedIndex != -1)
             {
-                spot2.sd[lb22si].txt[listBox12.SelectedIndex] = textBox19.Text;
-                spot2.sd[lb22si].speak[listBox12.SelectedIndex] = comboBox2.SelectedIndex;
+                spot2.sd[sd_sel].txt[listBox12.SelectedIndex] = textBox19.Text;
+                spot2.sd[sd_sel].speak[listBox12.SelectedIndex] = comboBox2.SelectedIndex;
                 listBox12.Items[listBox12.SelectedIndex] = string.Format("{0}: {1}", comboBox2.SelectedIndex, textBox19.Text);
             }
         }
@@ -754,8 +754,8 @@ namespace Vzorkovac
         {
             if (listBox12.SelectedIndex != -1)
             {
-                textBox19.Text = spot2.sd[lb22si].txt[listBox12.SelectedIndex];
-                comboBox2.SelectedIndex = spot2.sd[lb22si].speak[listBox12.SelectedIndex];
+                textBox19.Text = spot2.sd[sd_sel].txt[listBox12.SelectedIndex];
+                comboBox2.SelectedIndex = spot2.sd[sd_sel].speak[listBox12.SelectedIndex];
             }
         }
 
@@ -858,7 +858,7 @@ namespace Vzorkovac
             int mini = 30;
             int maxi2 = 100;
             if (maxi == 0)
-                maxi = (int)(hScrollBar10.Maximum / 2);
+                maxi = hScrollBar10.Maximum / 2;
             if (numericUpDown63.Value == 0)
                 numericUpDown63.Value = 1;
             if (idk < (int)numericUpDown63.Value)
